@@ -1,0 +1,33 @@
+using Google2u.Game;
+using TMPro;
+using UnityEngine;
+
+/// <summary>
+/// Re-applies font, material and text every time LanguageWizard raises LanguageChanged.
+/// </summary>
+public class GameTextLabel : MonoBehaviour
+{
+    public rowIds id;
+    public TextMeshProUGUI label;
+    public int MaterialId;
+
+    void Awake()
+    {
+        LanguageWizard.LanguageChanged += UpdateText;
+        UpdateText();
+
+    }
+
+    private void OnEnable()
+    {
+        // Marks the label dirty so it rebuilds its mesh when re-enabled.
+        label.SetAllDirty();
+    }
+
+    void UpdateText()
+    {
+        label.font = LanguageWizard.CurrentFont;
+        label.fontMaterial = LanguageWizard.MaterialPack.GetMaterial(MaterialId);
+        label.UpdateText(LanguageWizard.GetGameText(id));
+    }
+}
