@@ -193,7 +193,7 @@ public class BFDTakeScreenshotAndShare : MonoBehaviour
         // Item, memento and gold shares all use the SHARE_NEWCAT range. Integer Range excludes the
         // max, so the reward runs from MIN to MAX - 1. Any other type shares cat text and pays no
         // coins.
-        if(rewardType == eTheftTypes.Item)
+        if(rewardType == eTheftTypes.GenericItem)
         {
             toShare = LanguageWizard.GetGameText(shareItems[UnityEngine.Random.Range(0,shareItems.Length)]) + " #KleptoCats #KC2 @RensaVia http://www.studio.example/game/install";
             coinReward = UnityEngine.Random.Range(EconomyValues.GetPrice(Google2u.Economy.rowIds.SHARE_NEWCAT_MIN),EconomyValues.GetPrice(Google2u.Economy.rowIds.SHARE_NEWCAT_MAX));

@@ -1,4 +1,4 @@
-using Google2u.Game;
+using rowIds = Google2u.Game.rowIds;
 using TMPro;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
-using Google2u.Game;
+using rowIds = Google2u.Game.rowIds;
 using UnityEngine;
 using VoxelBusters.NativePlugins;
 

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Google2u.Game;
+using rowIds = Google2u.Game.rowIds;
 using UnityEngine;
 using UnityEngine.UI.Extensions;
 

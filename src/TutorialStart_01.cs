@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Google2u.Game;
+using rowIds = Google2u.Game.rowIds;
 using UnityEngine;
 using UnityEngine.Analytics;
 using UnityEngine.UI;

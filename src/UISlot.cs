@@ -208,7 +208,7 @@ public class UISlot : MonoBehaviour {
             // neither memento nor item.
             if (LinkedCatSlot.GetStealList()[0].Key == eTheftTypes.Memento) {
                 boxSprite.sprite = mementoBox;
-            } else if (LinkedCatSlot.GetStealList()[0].Key == eTheftTypes.Item) {
+            } else if (LinkedCatSlot.GetStealList()[0].Key == eTheftTypes.GenericItem) {
                 if (ItemManager.IsItemUnlocked(LinkedCatSlot.GetStealList()[0].Value, LinkedCatSlot.GetRoomOrigin()))
                     boxSprite.sprite = goldBox;
                 else

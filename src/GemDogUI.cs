@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The gem dog's window; AnimalEventUI switches it on.
+/// </summary>
+public class GemDogUI : MonoBehaviour
+{
+}

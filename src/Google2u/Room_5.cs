@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Google2u
+{
+	/// <summary>
+	/// Items of room 5 (room 5): Rows[id] is item id, its name and description.
+	/// </summary>
+	public sealed class Room_5 : IGoogle2uDB
+	{
+		/// <summary>
+		/// Indexed by item id.
+		/// </summary>
+		public List<RoomItemRow> Rows = new List<RoomItemRow>();
+
+		private Room_5()
+		{
+			Rows.Add(new RoomItemRow("Item_0", "Room 5 item 1", "Something a cat brought back from room 5."));
+			Rows.Add(new RoomItemRow("Item_1", "Room 5 item 2", "Something a cat brought back from room 5."));
+			Rows.Add(new RoomItemRow("Item_2", "Room 5 item 3", "Something a cat brought back from room 5."));
+			Rows.Add(new RoomItemRow("Item_3", "Room 5 item 4", "Something a cat brought back from room 5."));
+			Rows.Add(new RoomItemRow("Item_4", "Room 5 item 5", "Something a cat brought back from room 5."));
+			Rows.Add(new RoomItemRow("Item_5", "Room 5 item 6", "Something a cat brought back from room 5."));
+		}
+
+		/// <summary>
+		/// Built once, on the first read of Instance.
+		/// </summary>
+		private class NestedRoom_5
+		{
+			static NestedRoom_5() {}
+			internal static readonly Room_5 instance = new Room_5();
+		}
+
+		public static Room_5 Instance
+		{
+			get
+			{
+				return NestedRoom_5.instance;
+			}
+		}
+	}
+}
