@@ -48,6 +48,12 @@ public class KleptoARInteraction : MonoBehaviour
         return false;
     }
 
+    // Touches are read every frame while the AR view is on.
+    void Update()
+    {
+        TryPlaceCat();
+    }
+
     public void TryPlaceCat()
     {
         if (Input.touchCount == 2) // zoom process

@@ -124,6 +124,7 @@ public class KleptoARManager : MonoBehaviour
     }
     public void SetCatID(int ID)
     {
+        CurrentCatId = ID;
         ARKitty.FillData(CatManager.GetCat(ID));
         face.DrawFace(ID);
     }

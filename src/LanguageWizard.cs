@@ -635,11 +635,12 @@ public static class LanguageWizard
 		// Saved first, because GetResourcesFontPackPath below reads currentLanguage to choose the
 		// pack.
 		currentLanguage = LanguageID;
-		Debug.Log(_CurrentFont.name);
+		// Read through CurrentFont, which loads the font when no label has read it yet.
+		Debug.Log(CurrentFont.name);
 		// The name matches the asset loaded by MainFont and by the default case of
-		// GetResourcesFontPath, so renaming that font file means changing this string too. For the
-		// main font the field is only cleared, and the next CurrentFont read loads the font for
-		// the new language.
+		// GetResourcesFontPath, so renaming that font file means changing this string too. Either
+		// way the field is cleared, and the next CurrentFont read loads the font for the new
+		// language.
 		if (_CurrentFont.name == "Relay-Bold SDF")
 		{
 			// Set font to null, just to revert to default
@@ -647,8 +648,10 @@ public static class LanguageWizard
 		}
 		else
 		{
-			// Any other font is unloaded, together with its material pack if one was loaded.
+			// Any other font is unloaded and cleared, together with its material pack if one was
+			// loaded.
 			Resources.UnloadAsset(_CurrentFont);
+			_CurrentFont = null;
 			if (_MaterialPack != null)
 			{
 				Resources.UnloadAsset(_MaterialPack);

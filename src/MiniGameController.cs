@@ -31,8 +31,7 @@ public class MiniGameController : MonoBehaviour
 
     public void OpenMiniGame(eMiniGameType type)
     {
-        // The enum overload refuses to open while a game is active. The int overload checks only
-        // loadingMG.
+        // Both overloads refuse to open while a game is active.
         if (CurrentMiniGameType != eMiniGameType.none) return;
 
         CurrentMiniGameType = type;
@@ -46,7 +45,7 @@ public class MiniGameController : MonoBehaviour
     }
     public void OpenMiniGame(int type)
     {
-        if (loadingMG) return;
+        if (loadingMG || CurrentMiniGameType != eMiniGameType.none) return;
 
         CurrentMiniGameType = (eMiniGameType)type;
 

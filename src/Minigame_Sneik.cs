@@ -29,8 +29,6 @@ public class Minigame_Sneik : MiniGame
     public override void InitGame(MiniGameController Controller)
     {
         base.InitGame(Controller);
-        // Reward touched handlers are never unsubscribed in CloseGame, so calling InitGame again
-        // adds them a second time.
         controller.inputManager.fourDirectionsHalfSwipe += OnSwipe;
         Player.fishReward += FishScored;
         Player.coinReward += CoinScored;
@@ -50,6 +48,8 @@ public class Minigame_Sneik : MiniGame
         controller.inputManager.fourDirectionsHalfSwipe -= OnSwipe;
         Player.fishReward -= FishScored;
         Player.coinReward -= CoinScored;
+        for (int i = 0; i < Fishes.Count; i++) Fishes[i].touched -= FishEnded;
+        for (int i = 0; i < Coins.Count; i++) Coins[i].touched -= CoinEnded;
     }
 
     void OnSwipe(eSwipeDirection eDirection)

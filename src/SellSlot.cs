@@ -268,7 +268,7 @@ public class SellSlot : MonoBehaviour
         // One particle is spawned per unit, and each arrival adds one through AddStepReward. steps
         // records how many were sent.
         steps = productValue;
-        ParticleManager.instance.SpawnBunch(steps, transform.position, ParticleManager.instance.ParticleSprites[(int)productType], (ParticleManager.eParticleTarget)productType, 0.10f , AddStepReward, AddStepReward);
+        ParticleManager.instance.SpawnBunch(steps, transform.position, ParticleManager.instance.ParticleSprites[(int)productType], (ParticleManager.eParticleTarget)productType, 0.10f , null, AddStepReward);
     }
 
     public void AddStepReward()

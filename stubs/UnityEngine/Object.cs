@@ -275,8 +275,9 @@ namespace UnityEngine
                 Delegate result = null;
                 foreach (Delegate one in d.GetInvocationList())
                 {
-                    object target;
-                    if (one.Target != null && map.TryGetValue(one.Target, out target))
+                    // a listener on an object of the copy, or a closure or delegate over one, calls the copy
+                    object target = one.Target == null ? null : CloneValue(one.Target, null, map, depth + 1);
+                    if (target != null && !ReferenceEquals(target, one.Target))
                         result = Delegate.Combine(result, Delegate.CreateDelegate(one.GetType(), target, one.Method));
                     else
                         result = Delegate.Combine(result, one);
@@ -297,6 +298,9 @@ namespace UnityEngine
 
         private static bool IsDeepCopied(Type t)
         {
+            // a closure the host wrote for a listener with an argument (the engine's persistent call) goes with its copy
+            if (t.IsDefined(typeof(CompilerGeneratedAttribute), false))
+                return true;
             if (t.IsDefined(typeof(SerializableAttribute), false) && t.Assembly == typeof(Object).Assembly)
                 return true;
             for (; t != null; t = t.BaseType)
