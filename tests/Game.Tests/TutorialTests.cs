@@ -8,8 +8,12 @@ using Xunit;
 using rowIds = Google2u.Game.rowIds;
 
 /// <summary>The three tutorial stages, shed, garden and lobby (job 2), and the rules they rest on.</summary>
-public class TutorialTests
+public class TutorialTests : IDisposable
 {
+    readonly CultureInfo culture = CultureInfo.CurrentUICulture;
+
+    public void Dispose() { CultureInfo.CurrentUICulture = culture; }
+
     static void Start(Action saved)
     {
         CultureInfo.CurrentUICulture = new CultureInfo("en-US");
