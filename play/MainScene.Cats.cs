@@ -58,6 +58,8 @@ public static partial class MainScene
         item.GoldSprite = Resources.Load<Sprite>("UI/Gold");
         item.Audio = BfdAudio(item.gameObject);
         ButtonObj("Close", item.gameObject, item.Close);
+        // The share pop-up (Systems part) holds a share per loot type (BFDTakeScreenshotAndShare.rewardType).
+        ButtonObj("Share", item.gameObject, delegate { PopUps.OpenPopUp(SharePopUp); });
         bfd.bfdItem = item;
         AddPopUp(newCat.gameObject);
         AddPopUp(item.gameObject);
@@ -88,8 +90,17 @@ public static partial class MainScene
         }
         ButtonObj("Close", mementoWindow, PopUps.Back);
         AddPopUp(mementoWindow);
+        // The album (the item log) opens a cat's memento; closing the memento goes back to the album.
+        PopUps.popUpsBackToAlbum = new GameObject[] { mementoWindow };
+        GameObject albumMementos = Obj("Mementos", ItemLog);
         for (int id = 0; id < Google2u.Cats.Instance.Rows.Count; id++)
         {
+            int catId = id;
+            ButtonObj("Memento_" + id, albumMementos, delegate
+            {
+                PopUps.OpenPopUp(mementoWindow);
+                drawer.UpdatePuzzle(catId);
+            });
             string name = "Memento_" + id.ToString("D3");
             GameObject memento = GameObject.CreatePrefab(name, typeof(RectTransform));
             memento.AddComponent<Image>().sprite = Resources.Load<Sprite>("Mementos/" + name);
@@ -118,7 +129,7 @@ public static partial class MainScene
         prefab.AddComponent<CatSounds>();
         SortingGroup sorting = prefab.AddComponent<SortingGroup>();
         kitty.sortAxis = prefab.AddComponent<SortAxis>();
-        CatsSetField(kitty.sortAxis, "lRenderer", sorting);
+        SetField(kitty.sortAxis, "lRenderer", sorting);
         FillWear(kitty);
         kitty.NormalSpriteMaterial = Resources.Load<Material>("Materials/Sprite");
         kitty.NormalDeformerMaterial = Resources.Load<Material>("Materials/Deformer");
@@ -146,6 +157,8 @@ public static partial class MainScene
         options.PetButton.GetComponent<Button>().onClick.AddListener(delegate { kitty.CallMoodAction(3); });
         options.PortalPrice = ButtonObj("PortalButton", portalGroup).gameObject;
         options.PortalPrice.GetComponent<Button>().onClick.AddListener(kitty.TrySendToSteal);
+        // The cat's AR view (Kitty.CallAR); ARButton shows it only on an iPhone after the third tutorial.
+        ButtonObj("AR", interactable, kitty.CallAR).gameObject.AddComponent<ARButton>();
         kitty.CatOptionCanvas = options;
         return prefab;
     }
@@ -168,7 +181,7 @@ public static partial class MainScene
         {
             System.Collections.Generic.List<SpriteRenderer> wear = new System.Collections.Generic.List<SpriteRenderer>();
             wear.Add(Add<SpriteRenderer>(lists[i].Substring(1), cat.gameObject));
-            CatsSetField(cat, lists[i], wear);
+            SetField(cat, lists[i], wear);
         }
     }
 
@@ -199,14 +212,14 @@ public static partial class MainScene
         bell.label = Label("Price", bell.gameObject);
 
         UISlot slot = go.AddComponent<UISlot>();
-        CatsSetField(slot, "ID", id);
-        CatsSetField(slot, "TimerLabel", Label("Timer", go));
-        CatsSetField(slot, "CatPreview", swaper);
-        CatsSetField(slot, "BgScroll", scroller);
-        CatsSetField(slot, "Alert", Obj("Alert", go, false));
-        CatsSetField(slot, "UIAnimation", go.AddComponent<Animator>());
-        CatsSetField(slot, "PortraitImage", preview);
-        CatsSetField(slot, "BellObject", bell);
+        SetField(slot, "ID", id);
+        SetField(slot, "TimerLabel", Label("Timer", go));
+        SetField(slot, "CatPreview", swaper);
+        SetField(slot, "BgScroll", scroller);
+        SetField(slot, "Alert", Obj("Alert", go, false));
+        SetField(slot, "UIAnimation", go.AddComponent<Animator>());
+        SetField(slot, "PortraitImage", preview);
+        SetField(slot, "BellObject", bell);
         slot.catAnimation = cat;
         slot.ADBellUI = ButtonObj("AdBell", go, slot.BellCalledByAd).gameObject;
         slot.ADBellUI.SetActive(false);
@@ -229,12 +242,7 @@ public static partial class MainScene
         CatTraveler traveler = Add<CatTraveler>("Traveler", path);
         traveler.TravelID = id;
         traveler.Icon = Add<Image>("Icon", traveler.gameObject, false).gameObject;
-        CatsSetField(traveler, "timeLabel", Label("Time", traveler.gameObject));
+        SetField(traveler, "timeLabel", Label("Time", traveler.gameObject));
     }
 
-    /// <summary>Sets a private serialized field, as the scene file does.</summary>
-    static void CatsSetField(object target, string field, object value)
-    {
-        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
-    }
 }

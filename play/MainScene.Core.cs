@@ -90,8 +90,8 @@ public static partial class MainScene
         Menu = menuBar.AddComponent<MenuToggler>();
         GameObject childMenu = Obj("Menu", menuBar, false);
         DoTweenLooper bounce = Add<DoTweenLooper>("MenuAlert", menuBar);
-        CoreSetField(Menu, "ChildMenu", childMenu);
-        CoreSetField(Menu, "AlertTweenBounce", bounce);
+        SetField(Menu, "ChildMenu", childMenu);
+        SetField(Menu, "AlertTweenBounce", bounce);
         ButtonObj("MenuButton", menuBar, Menu.ToggleMenu);
         MenuTabs = Add<TabSelector>("Tabs", childMenu);
         MenuTabs.FrontWindow = Obj("FrontWindow", childMenu).transform;
@@ -130,8 +130,8 @@ public static partial class MainScene
         PopUps.timerParent = Add<Animator>("TimerParent", UI);
 
         Confirmation = Add<GenericConfirmation>("Confirmation", UI, false);
-        CoreSetField(Confirmation, "confirmation", Confirmation.gameObject);
-        CoreSetField(Confirmation, "questionLabel", Label("Question", Confirmation.gameObject));
+        SetField(Confirmation, "confirmation", Confirmation.gameObject);
+        SetField(Confirmation, "questionLabel", Label("Question", Confirmation.gameObject));
         ButtonObj("Yes", Confirmation.gameObject, Confirmation.Confirm);
         ButtonObj("No", Confirmation.gameObject, Confirmation.Negate);
         PopUps.confirmationPopUp = Confirmation;
@@ -165,11 +165,5 @@ public static partial class MainScene
         box.Arrow = Obj("Arrow", box.gameObject, false);
         box.TriggerOnEnable = false;
         return box;
-    }
-
-    /// <summary>Sets a private serialized field, as the scene file does.</summary>
-    static void CoreSetField(object target, string field, object value)
-    {
-        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
     }
 }

@@ -64,10 +64,8 @@ public static partial class MainScene
         ui.catFace.Eyes = Add<Image>("Eyes", ui.catFace.gameObject);
         ui.catFace.Mouth = Add<Image>("Mouth", ui.catFace.gameObject);
 
-        // The coin counter is the currency button (it opens the store); it is off while a mini-game plays.
-        ui.currency = CoinCounter.gameObject.AddComponent<AnimatedButton>();
-        ui.currency.image = CoinCounter.gameObject.AddComponent<Image>();
-        ui.currency.onClick.AddListener(Canvas.EnableStore);
+        // The upper bar's store button is the currency button; it is off while a mini-game plays.
+        ui.currency = StoreButton;
 
         ButtonObj("Close", go, MiniGames.CallCloseMiniGame);
         return ui;

@@ -24,14 +24,18 @@ public static partial class MainScene
         bubble.gameObject.AddComponent<SpriteRenderer>();
         bubble.mAnimator = bubble.gameObject.AddComponent<Animator>();
         bubble.clips = new eSoundClips[] { eSoundClips.ITEM_POOF };
+        bubble.gameObject.AddComponent<BoxCollider2D>();
+        OnTapTurnOnOff bubbleTap = bubble.gameObject.AddComponent<OnTapTurnOnOff>();
+        bubbleTap.waitBetweenTaps = 0f;
+        bubbleTap.TapEvent.AddListener(bubble.Tap);
 
         for (int id = 0; id < RoomController.TotalRooms; id++)
         {
             Resources.Register("Rooms/Room_" + id, RoomsRoomPrefab(id, poop, bubble));
         }
 
-        RoomsSelector();
         RoomsItemLog();
+        RoomsSelector();
         RoomsPuzzleWindow();
     }
 
@@ -58,7 +62,7 @@ public static partial class MainScene
         {
             ItemNode node = Add<ItemNode>("Item_" + i, items);
             node.transform.localPosition = new Vector3(-4f + (i % 9), -2f + (i / 9) * 0.5f, 0f);
-            CoreSetField(node, "lRenderer", node.gameObject.AddComponent<SpriteRenderer>());
+            SetField(node, "lRenderer", node.gameObject.AddComponent<SpriteRenderer>());
         }
 
         // Cat places: one node list per place, three spots each.
@@ -103,7 +107,10 @@ public static partial class MainScene
             GameObject box = Obj("NewCatBox", room);
             box.AddComponent<SpriteRenderer>();
             box.AddComponent<BoxCollider2D>();
-            special.Add(box.AddComponent<NewCatBox>());
+            box.AddComponent<Animator>();
+            NewCatBox newCat = box.AddComponent<NewCatBox>();
+            box.AddComponent<OnTapTurnOnOff>().TapEvent.AddListener(newCat.OnTap);
+            special.Add(newCat);
         }
         if (id == 2)
         {
@@ -130,6 +137,12 @@ public static partial class MainScene
         if (id != 0)
         {
             roomObject.CatBoxNode = Obj("CatBoxNode", room).transform;
+            // The shed's puzzle is its safe (item 22); the other rooms open theirs from this object.
+            GameObject puzzleTap = Obj("PuzzleTap", room);
+            puzzleTap.AddComponent<SpriteRenderer>();
+            puzzleTap.AddComponent<BoxCollider2D>();
+            puzzleTap.AddComponent<Animator>();
+            puzzleTap.AddComponent<OnTapTurnOnOff>().TapEvent.AddListener(roomObject.OpenRoomPuzzleUI);
         }
         if (id == 2)
         {
@@ -205,7 +218,7 @@ public static partial class MainScene
             page.transform.localPosition = new Vector3(i * 800f, 0f, 0f);
             page.selector = selector;
             page.LevelSplashRenderer = Add<Image>("Splash", page.gameObject);
-            CoreSetField(page, "SlotsParent", Obj("Slots", page.gameObject));
+            SetField(page, "SlotsParent", Obj("Slots", page.gameObject));
             selector.pages[i] = page;
         }
         selector.pages[0].LinkedPage = selector.pages[1];
@@ -216,12 +229,12 @@ public static partial class MainScene
         ButtonObj("Select", window, selector.SelectRoom);
         ButtonObj("Close", window, PopUps.Back);
 
-        CoreSetField(selector, "RoomNameLabel", Label("RoomName", window));
-        CoreSetField(selector, "RoomPriceLabel", Label("Price", window));
-        CoreSetField(selector, "CatNodesLabel", Label("Count", Obj("CatPlaces", window)));
-        CoreSetField(selector, "ItemsCountLabel", Label("Count", Obj("Items", window)));
-        CoreSetField(selector, "GoLabel", Label("Go", window, "Go!"));
-        CoreSetField(selector, "SoonLabel", Label("Soon", window, "Coming soon"));
+        SetField(selector, "RoomNameLabel", Label("RoomName", window));
+        SetField(selector, "RoomPriceLabel", Label("Price", window));
+        SetField(selector, "CatNodesLabel", Label("Count", Obj("CatPlaces", window)));
+        SetField(selector, "ItemsCountLabel", Label("Count", Obj("Items", window)));
+        SetField(selector, "GoLabel", Label("Go", window, "Go!"));
+        SetField(selector, "SoonLabel", Label("Soon", window, "Coming soon"));
         selector.lockSprite = Obj("Lock", window, false);
         selector.secretBadgeSprite = Obj("SecretBadge", window, false);
         selector.secretBadgeSprite.AddComponent<Animator>();
@@ -293,7 +306,7 @@ public static partial class MainScene
             page.transform.localPosition = new Vector3(p * 1000f, 0f, 0f);
             page.DisabledColor = Color.gray;
             GameObject slots = Obj("Slots", page.gameObject);
-            CoreSetField(page, "SlotsParent", slots);
+            SetField(page, "SlotsParent", slots);
             for (int i = 0; i < ItemLogPage.totalSlots; i++)
             {
                 Button button = ButtonObj("Slot_" + i, slots);
@@ -328,7 +341,11 @@ public static partial class MainScene
         }
         log.PageIndexToken = Obj("PageToken", circles).transform;
         log.DropDown = RoomsDropDown(ItemLog);
+        // The log is the album (popUps[0]); the book of the upper bar opens it.
         AddPopUp(ItemLog);
+        Button book = BookTarget.gameObject.AddComponent<Button>();
+        book.image = BookTarget.gameObject.AddComponent<Image>();
+        book.onClick.AddListener(delegate { PopUps.OpenPopUp(ItemLog); });
     }
 
     /// <summary>The room puzzle window and one puzzle prefab per room.</summary>
@@ -348,6 +365,8 @@ public static partial class MainScene
         };
         ActionPuzzle = RoomsActionPuzzle();
         Canvas.RoomPuzzleWindow = window;
+        // The shed's room puzzle is the safe's code (OpenCanvas.OpenSafeBox).
+        Canvas.SafeWindow = window;
         AddPopUp(window);
     }
 
@@ -363,14 +382,14 @@ public static partial class MainScene
         return pearls;
     }
 
-    /// <summary>The code buttons. Their onClick carries the code as an argument, which the UnityEvent stand-in
-    /// cannot copy into a puzzle's copy, so the buttons carry no listener here.</summary>
-    static Button[] RoomsCodeButtons(GameObject puzzle, int count)
+    /// <summary>The code buttons, named after their code: each passes its code to the puzzle's input method.</summary>
+    static Button[] RoomsCodeButtons(GameObject puzzle, int count, int firstCode, System.Action<int> enter)
     {
         Button[] buttons = new Button[count];
         for (int i = 0; i < count; i++)
         {
-            buttons[i] = ButtonObj("Code_" + i, puzzle);
+            int code = firstCode + i;
+            buttons[i] = ButtonObj("Code_" + code, puzzle, () => enter(code));
         }
         return buttons;
     }
@@ -378,9 +397,9 @@ public static partial class MainScene
     static RoomPuzzle_Shed RoomsShed()
     {
         GameObject go = GameObject.CreatePrefab("RoomPuzzle_Shed");
-        Button[] buttons = RoomsCodeButtons(go, 4);
-        Image[] pearls = RoomsPearls(go, 6);
         RoomPuzzle_Shed puzzle = go.AddComponent<RoomPuzzle_Shed>();
+        Button[] buttons = RoomsCodeButtons(go, 4, 0, puzzle.EnterInput);
+        Image[] pearls = RoomsPearls(go, 6);
         puzzle.buttons = buttons;
         puzzle.Pearls = pearls;
         puzzle.ResetColor = Color.white;
@@ -392,9 +411,9 @@ public static partial class MainScene
     static RoomPuzzle_Garden RoomsGarden()
     {
         GameObject go = GameObject.CreatePrefab("RoomPuzzle_Garden");
-        Button[] buttons = RoomsCodeButtons(go, 5);
-        Image[] pearls = RoomsPearls(go, 6);
         RoomPuzzle_Garden puzzle = go.AddComponent<RoomPuzzle_Garden>();
+        Button[] buttons = RoomsCodeButtons(go, 5, 0, puzzle.EnterInput);
+        Image[] pearls = RoomsPearls(go, 6);
         puzzle.buttons = buttons;
         puzzle.Pearls = pearls;
         puzzle.Colors = new Color[] { Color.red, Color.green, Color.blue, Color.yellow, Color.cyan };
@@ -407,14 +426,15 @@ public static partial class MainScene
     static RoomPuzzle_Lobby RoomsLobby()
     {
         GameObject go = GameObject.CreatePrefab("RoomPuzzle_Lobby");
-        Button[] buttons = RoomsCodeButtons(go, 7);
+        RoomPuzzle_Lobby puzzle = go.AddComponent<RoomPuzzle_Lobby>();
+        Button[] buttons = RoomsCodeButtons(go, 7, 0, puzzle.EnterInput);
         Image[] pearls = RoomsPearls(go, 6);
         GameObject pot = Obj("Pot", go);
         pot.AddComponent<Image>();
         ScaleTweener tween = pot.AddComponent<ScaleTweener>();
         tween.OriginalScale = Vector3.one;
-        CoreSetField(RoomsGetField(tween, "tweener"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.1f, 0.2f), new Keyframe(0.2f, 0f)));
-        CoreSetField(RoomsGetField(tween, "closeTween"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.2f, -1f)));
+        SetField(RoomsGetField(tween, "tweener"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.1f, 0.2f), new Keyframe(0.2f, 0f)));
+        SetField(RoomsGetField(tween, "closeTween"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.2f, -1f)));
         Transform[] ingredients = new Transform[7];
         Sprite[] sprites = new Sprite[7];
         for (int i = 0; i < 7; i++)
@@ -422,13 +442,12 @@ public static partial class MainScene
             ingredients[i] = buttons[i].transform;
             sprites[i] = Resources.Load<Sprite>("Puzzles/Ingredient_" + i);
         }
-        RoomPuzzle_Lobby puzzle = go.AddComponent<RoomPuzzle_Lobby>();
         puzzle.buttons = buttons;
         puzzle.Pearls = pearls;
         puzzle.potTween = tween;
         puzzle.Sprites = sprites;
-        CoreSetField(puzzle, "Ingredients", ingredients);
-        CoreSetField(puzzle, "Pot", pot.transform);
+        SetField(puzzle, "Ingredients", ingredients);
+        SetField(puzzle, "Pot", pot.transform);
         puzzle.ResetColor = Color.white;
         puzzle.IdleColor = Color.gray;
         puzzle.CorrectColors = Color.green;
@@ -497,28 +516,29 @@ public static partial class MainScene
     static RoomPuzzle_05 RoomsPuzzle05()
     {
         GameObject go = GameObject.CreatePrefab("RoomPuzzle_05");
+        RoomPuzzle_05 puzzle = go.AddComponent<RoomPuzzle_05>();
         Color[] colors = { Color.red, Color.green, Color.blue, Color.yellow };
-        Button[] buttons = RoomsCodeButtons(go, 4);
+        Button[] buttons = RoomsCodeButtons(go, 4, 1, puzzle.OnTapButton);
         for (int i = 0; i < 4; i++)
         {
             buttons[i].image.color = colors[i];
         }
         int[] password = { 2, 4, 1, 3, 2 };
         Image[] feedback = RoomsPearls(go, password.Length);
-        RoomPuzzle_05 puzzle = go.AddComponent<RoomPuzzle_05>();
-        CoreSetField(puzzle, "password", password);
-        CoreSetField(puzzle, "initColor", Color.white);
-        CoreSetField(puzzle, "wrongColor", Color.red);
-        CoreSetField(puzzle, "feedbackImages", feedback);
-        CoreSetField(puzzle, "playButtons", buttons);
+        SetField(puzzle, "password", password);
+        SetField(puzzle, "initColor", Color.white);
+        SetField(puzzle, "wrongColor", Color.red);
+        SetField(puzzle, "feedbackImages", feedback);
+        SetField(puzzle, "playButtons", buttons);
         return puzzle;
     }
 
     static RoomPuzzle_Action RoomsActionPuzzle()
     {
         GameObject go = GameObject.CreatePrefab("RoomPuzzle_Action");
-        Image[] pearls = RoomsPearls(go, 6);
         RoomPuzzle_Action puzzle = go.AddComponent<RoomPuzzle_Action>();
+        RoomsCodeButtons(go, 4, 0, puzzle.EnterInput);
+        Image[] pearls = RoomsPearls(go, 6);
         puzzle.Pearls = pearls;
         puzzle.ResetColor = Color.white;
         puzzle.IdleColor = Color.gray;

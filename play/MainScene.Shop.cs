@@ -14,6 +14,8 @@ public static partial class MainScene
     static GemDogSpecialDeals SpecialDeals;
     /// <summary>The deal notice of the upper bar, inactive until DealNotification.EnableDeal.</summary>
     static DealNotification DealNotice;
+    /// <summary>The store button of the upper bar (also MiniGameUI.currency, off while a mini-game plays).</summary>
+    static AnimatedButton StoreButton;
 
     static readonly Color ShopCoinColor = new Color(1f, 0.8f, 0.2f, 1f);
     static readonly Color ShopGemColor = new Color(0.6f, 0.3f, 0.9f, 1f);
@@ -30,7 +32,9 @@ public static partial class MainScene
         ShopCounter(currency, CoinCounter.gameObject, "coin");
         ShopCounter(currency, GemCounter.gameObject, "gem");
         ShopCounter(currency, fishCounter, "fish");
-        ButtonObj("StoreButton", Canvas.UpperGroup, Canvas.EnableStore);
+        StoreButton = Add<AnimatedButton>("StoreButton", Canvas.UpperGroup);
+        StoreButton.image = StoreButton.gameObject.AddComponent<Image>();
+        StoreButton.onClick.AddListener(Canvas.EnableStore);
         ButtonObj("BoutiqueButton", Canvas.UpperGroup, delegate { PopUps.OpenPopUp(Boutique.gameObject); });
 
         DealNotice = Add<DealNotification>("DealNotification", Canvas.UpperGroup, false);
@@ -45,8 +49,8 @@ public static partial class MainScene
     static void ShopCounter(CurrencyUI currency, GameObject counter, string type)
     {
         TextMeshProUGUI label = Label(type + "Label", counter, "0");
-        CoreSetField(currency, type + "Label", label);
-        CoreSetField(currency, type + "Tween", label.gameObject.AddComponent<DoTweenCaller>());
+        SetField(currency, type + "Label", label);
+        SetField(currency, type + "Tween", label.gameObject.AddComponent<DoTweenCaller>());
     }
 
     static void BuildStoreWindow()
@@ -64,8 +68,8 @@ public static partial class MainScene
         {
             StorePage page = Add<StorePage>("Page_" + i, content);
             page.transform.localPosition = new Vector3(20f * i, 0f, 0f);
-            CoreSetField(page, "CurrentPage", i);
-            CoreSetField(page, "SlotsParent", page.gameObject);
+            SetField(page, "CurrentPage", i);
+            SetField(page, "SlotsParent", page.gameObject);
             pages[i] = page.gameObject;
         }
 

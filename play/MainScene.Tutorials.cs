@@ -65,13 +65,13 @@ public static partial class MainScene
         start.LanguagePopUp = languagePopUp;
 
         // The safe of the shed (item 22) shows the hand and its chat the first time it is there; tapping it opens
-        // the safe's code window.
+        // the safe's code window (CanvasManager.SafeWindow, the room puzzle window).
         GameObject safe = Resources.Load<GameObject>("Rooms/Room_0").transform.Find("Items/Item_22").gameObject;
         SafeBoxTutorial safeTutorial = safe.AddComponent<SafeBoxTutorial>();
         safe.AddComponent<BoxCollider2D>();
         Button safeButton = safe.AddComponent<Button>();
         safeButton.onClick.AddListener(safeTutorial.DisableHand);
-        safeButton.onClick.AddListener(Canvas.OpenRoomPuzzle);
+        safeButton.onClick.AddListener(safe.AddComponent<OpenCanvas>().OpenSafeBox);
 
         TutorialCheck check = Managers.GetComponentInChildren<TutorialCheck>(true);
         check.FirstStep = shed;

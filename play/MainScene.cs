@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -72,6 +73,12 @@ public static partial class MainScene
             button.onClick.AddListener(new UnityEngine.Events.UnityAction(onClick));
         }
         return button;
+    }
+
+    /// <summary>Sets a private serialized field, as the scene file does.</summary>
+    static void SetField(object target, string field, object value)
+    {
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
     }
 
     /// <summary>Adds a window to the pop-up stack (PopUpManager.popUps), in the order the parts build them.</summary>

@@ -12,9 +12,7 @@ public class CatsTests
     /// <summary>A returning player whose first cat lives in the room loaded at start.</summary>
     static void Returning(int room)
     {
-        PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+        TestScene.FinishTutorials();
         PlayerPrefs.SetInt("LastRoom", room);
         PlayerPrefs.SetInt("Room_" + room, 1);
         PlayerPrefs.SetInt("CatRoom_0", room);
@@ -171,18 +169,27 @@ public class CatsTests
         Assert.Equal(0, MementoManager.GetUnlockedMementoCount(1));
         FrameLoop.Run(3.5f);
 
+        // The album (the item log) opens a cat's memento.
         MementoPuzzleDrawer drawer = MainScene.UI.GetComponentInChildren<MementoPuzzleDrawer>(true);
-        PopUpManager.instance.OpenPopUp(drawer.transform.parent.gameObject);
-        drawer.UpdatePuzzle(0);
+        PopUpManager.instance.OpenPopUp(MainScene.ItemLog);
+        Press(MainScene.ItemLog.transform, "Memento_0");
         Assert.Equal("Memento_000(Clone)", drawer.SpawnedMemento.name);
         Assert.Same(drawer.MementoNode, drawer.SpawnedMemento.transform.parent);
         for (int i = 0; i < drawer.Pieces.Count; i++)
             Assert.Equal(i != 2 && i != 5, drawer.Pieces[i].gameObject.activeSelf);
         Assert.Equal(CatManager.GetCat(0).mementoColor, drawer.Pieces[0].GetComponent<Image>().color);
 
-        drawer.UpdatePuzzle(1);
+        Press(MainScene.ItemLog.transform, "Memento_1");
         Assert.Equal("Memento_001(Clone)", drawer.SpawnedMemento.name);
         Assert.All(drawer.Pieces, p => Assert.True(p.gameObject.activeSelf));
+        // Closing the memento goes back to the album.
+        PopUpManager.instance.CloseAll();
+        FrameLoop.Run(0.3f);
+        PopUpManager.instance.OpenPopUp(drawer.transform.parent.gameObject);
+        PopUpManager.instance.Back();
+        FrameLoop.Run(0.3f);
+        Assert.False(drawer.transform.parent.gameObject.activeSelf);
+        Assert.True(MainScene.ItemLog.activeSelf);
         Assert.Empty(FrameLoop.Errors);
     }
 

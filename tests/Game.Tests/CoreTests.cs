@@ -16,9 +16,7 @@ public class CoreTests
 
     static void ReturningPlayer(int daysAgo)
     {
-        PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+        TestScene.FinishTutorials();
         PlayerPrefs.SetInt("LastRoom", 2);
         PlayerPrefs.SetInt("Room_2", 1);
         DateEvents.UpdateDatePair("FirstLogin", UnbiasedTime.Instance.Now().AddDays(-daysAgo).AddHours(-1));

@@ -9,13 +9,6 @@ using Xunit;
 
 public class MiniGamesTests
 {
-    static void Returning()
-    {
-        PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
-    }
-
     static void Press(string name)
     {
         UnityEngine.Object.FindObjectsOfType<Button>().First(b => b.name == name).OnPointerClick(new PointerEventData(null));
@@ -61,7 +54,7 @@ public class MiniGamesTests
     [InlineData(MiniGameController.eMiniGameType.boxer)]
     public void MiniGameOpensPlaysAndPaysOnClose(MiniGameController.eMiniGameType type)
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         int coins = Inventory.GetCoinCount();
         OpenFromMenu(type);
         MiniGame game = MiniGameController.CurrentMiniGame;
@@ -138,7 +131,7 @@ public class MiniGamesTests
     [Fact]
     public void TappedBubblesPopForACoin()
     {
-        TestScene.Start(delegate { Returning(); PlayerPrefs.SetInt("LastRoom", MainScene.BubblesRoom); });
+        TestScene.Start(delegate { TestScene.FinishTutorials(); PlayerPrefs.SetInt("LastRoom", MainScene.BubblesRoom); });
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<BubblesGame>());
         int coins = Inventory.GetCoinCount();
         // A coin comes after the 6th to the 8th tap.
@@ -146,7 +139,7 @@ public class MiniGamesTests
         {
             Bubble bubble = null;
             StepUntil(() => (bubble = UnityEngine.Object.FindObjectOfType<Bubble>()) != null);
-            bubble.Tap();
+            bubble.GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(null));
             Assert.Equal("Pop", bubble.mAnimator.lastTrigger);
             FrameLoop.Step();
             // The pop animation's event.
@@ -170,7 +163,7 @@ public class MiniGamesTests
     [InlineData(60f, 60f, null)]
     public void DragGivesItsSwipeDirectionAndAShortDragIsATap(float dx, float dy, eSwipeDirection? expected)
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         InputManager input = MainScene.MiniGames.inputManager;
         List<eSwipeDirection> swipes = new List<eSwipeDirection>();
         int taps = 0;
@@ -192,7 +185,7 @@ public class MiniGamesTests
     [Fact]
     public void SecondGameCannotOpenWhileOneIsOpen()
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         Press("MenuButton");
         Press("MiniGame_catcher");
         // Another game's button while the first loads, and once it plays.
@@ -216,7 +209,7 @@ public class MiniGamesTests
     [Fact]
     public void ReopenedSneikReturnsAnEatenFishToItsPoolOnce()
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         OpenFromMenu(MiniGameController.eMiniGameType.sneik);
         Minigame_Sneik sneik = (Minigame_Sneik)MiniGameController.CurrentMiniGame;
         Press("Close");

@@ -10,9 +10,7 @@ public class RoomsTests
 {
     static void Returning(int room = 0)
     {
-        PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+        TestScene.FinishTutorials();
         PlayerPrefs.SetInt("LastRoom", room);
         // The tutorials open the first three rooms.
         for (int i = 1; i < 3; i++) RoomController.UnlockRoom(i);
@@ -155,10 +153,17 @@ public class RoomsTests
     public void RoomPuzzles_RightCodePlaysTheRoomsSceneAndAWrongOneResets(int puzzleId, bool right)
     {
         int room = puzzleId == 6 ? 0 : puzzleId;
-        TestScene.Start(() => Returning(room));
+        TestScene.Start(() =>
+        {
+            Returning(room);
+            ItemManager.UnlockItem(22, 0);
+            PlayerPrefs.SetInt("SafeBoxTutorialScene", 1);
+        });
         GameObject window = MainScene.Canvas.RoomPuzzleWindow;
         if (puzzleId == 6) window.GetComponent<RoomPuzzleUI>().Puzzles[0] = MainScene.ActionPuzzle;
-        RoomController.CurrentRoom.OpenRoomPuzzleUI();
+        // The shed's puzzle is its safe; the other rooms' puzzles open from their puzzle object.
+        if (room == 0) Click(RoomController.CurrentRoom.gameObject, "Items/Item_22");
+        else RoomController.CurrentRoom.transform.Find("PuzzleTap").GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(null));
         FrameLoop.Step();
         RoomPuzzle puzzle = window.GetComponentInChildren<RoomPuzzle>();
         Assert.True(window.activeSelf);
@@ -189,11 +194,7 @@ public class RoomsTests
             if (!right) code[1] = 1;
             foreach (int c in code)
             {
-                if (puzzle is RoomPuzzle_Shed) ((RoomPuzzle_Shed)puzzle).EnterInput(c);
-                if (puzzle is RoomPuzzle_Garden) ((RoomPuzzle_Garden)puzzle).EnterInput(c);
-                if (puzzle is RoomPuzzle_Lobby) ((RoomPuzzle_Lobby)puzzle).EnterInput(c);
-                if (puzzle is RoomPuzzle_05) ((RoomPuzzle_05)puzzle).OnTapButton(c);
-                if (puzzle is RoomPuzzle_Action) ((RoomPuzzle_Action)puzzle).EnterInput(c);
+                Click(puzzle.gameObject, "Code_" + c);
                 FrameLoop.Run(0.6f);
             }
         }

@@ -14,9 +14,7 @@ public class ShopTests
     {
         TestScene.Start(delegate
         {
-            PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-            PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-            PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+            TestScene.FinishTutorials();
             PlayerPrefs.SetInt("gold", gold);
             PlayerPrefs.SetInt("gems", gems);
             if (more != null) more();

@@ -8,13 +8,6 @@ using Xunit;
 /// <summary>Jobs 15-20: settings, languages, notifications, screenshots and sharing, share codes, AR mode.</summary>
 public class SystemsTests
 {
-    static void Returning()
-    {
-        PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-        PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
-    }
-
     /// <summary>Every T in the scene, inactive ones included.</summary>
     static T[] All<T>() where T : Component
     {
@@ -35,7 +28,7 @@ public class SystemsTests
     [Fact]
     public void Settings_VolumeInStepsSwitchesStoredInvertedAndLanguages()
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         Click("MenuButton");
         Click("SettingsButton");
         FrameLoop.Step();
@@ -74,7 +67,7 @@ public class SystemsTests
     [Fact]
     public void Language_TextsNamesAndFontsPerLanguage_LabelsFollow()
     {
-        TestScene.Start(delegate { Returning(); LanguageWizard.currentLanguage = SystemLanguage.English; });
+        TestScene.Start(delegate { TestScene.FinishTutorials(); LanguageWizard.currentLanguage = SystemLanguage.English; });
         GameTextLabel yes = All<GameTextLabel>().First(l => l.id == Google2u.Game.rowIds.General_Yes);
         CanvasManager.instance.confirmation.Ask("?", null, null);
         Assert.Equal("Yes", yes.label.text);
@@ -118,7 +111,7 @@ public class SystemsTests
 
     static void TwoCatsAway()
     {
-        Returning();
+        TestScene.FinishTutorials();
         CatSlot first = new CatSlot(0);
         first.SetCatSkinID(0);
         first.SetDate(DateTime.Now.AddHours(2));
@@ -156,10 +149,12 @@ public class SystemsTests
     [Fact]
     public void Screenshots_CaptureFlashAndShare_ItemMementoAndGoldPayCoins()
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         FrameLoop.Run(1f);
         GameObject popUp = All<ShareTimer>().First().transform.parent.gameObject;
-        PopUpManager.instance.OpenPopUp(popUp);
+        BFDManager.instance.bfdItem.Show(eTheftTypes.GenericItem, 0, 0, 0);
+        Click("Share", BFDManager.instance.bfdItem);
+        Assert.True(popUp.activeSelf);
         FrameLoop.Step();
         Image flash = FlashEffect.instance.GetComponent<Image>();
 
@@ -201,7 +196,7 @@ public class SystemsTests
     [Fact]
     public void ShareCodes_TodaysCodeAfterRollover_AndShareTimerCountsDown()
     {
-        TestScene.Start(Returning);
+        TestScene.Start(TestScene.FinishTutorials);
         Assert.Equal(string.Empty, ShareWordController.GetTodaysKey());
         Assert.Equal(-1, PlayerPrefs.GetInt("LASTSHARETEAM"));
 
@@ -229,7 +224,7 @@ public class SystemsTests
     [Fact]
     public void AR_ButtonsOnlyOnIPhone_PlaceTurnChangeCatAndShare()
     {
-        TestScene.Start(delegate { Returning(); PlayerPrefs.SetInt("Cat_4", 1); });
+        TestScene.Start(delegate { TestScene.FinishTutorials(); PlayerPrefs.SetInt("Cat_4", 1); });
         GameObject arButton = All<ARMainMenuButton>().First().mainButton.gameObject;
         Click("MenuButton");
         Assert.False(arButton.activeSelf);

@@ -47,6 +47,14 @@ public static class TestScene
         return root;
     }
 
+    /// <summary>Saves the three tutorial stages as finished, as a returning player has them.</summary>
+    public static void FinishTutorials()
+    {
+        PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
+        PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
+        PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+    }
+
     static List<KeyValuePair<FieldInfo, object>> Snapshot()
     {
         List<KeyValuePair<FieldInfo, object>> list = new List<KeyValuePair<FieldInfo, object>>();

@@ -156,7 +156,7 @@ public class TutorialTests : IDisposable
         // The new-cat box: it gives a cat for free, and the guide names it.
         NewCatBox box = (NewCatBox)RoomController.CurrentRoom.SpecialItems[0];
         Assert.True(box.GetComponent<BoxCollider2D>().enabled);
-        box.OnTap();
+        box.GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(EventSystem.current));
         FrameLoop.Step();
         Click(BFDManager.instance.bfdNewCat.transform.Find("Close").gameObject);
         FrameLoop.Run(0.2f);
@@ -320,9 +320,7 @@ public class TutorialTests : IDisposable
     {
         Start(() =>
         {
-            PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
-            PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
-            PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+            TestScene.FinishTutorials();
             PlayerPrefs.SetInt("Room_22Item_0", 1);
         });
         FrameLoop.Run(0.6f);
