@@ -1,4 +1,3 @@
-using System.Reflection;
 using HyperStore;
 using TMPro;
 using UnityEngine;

@@ -433,8 +433,8 @@ public static partial class MainScene
         pot.AddComponent<Image>();
         ScaleTweener tween = pot.AddComponent<ScaleTweener>();
         tween.OriginalScale = Vector3.one;
-        SetField(RoomsGetField(tween, "tweener"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.1f, 0.2f), new Keyframe(0.2f, 0f)));
-        SetField(RoomsGetField(tween, "closeTween"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.2f, -1f)));
+        SetField(GetField(tween, "tweener"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.1f, 0.2f), new Keyframe(0.2f, 0f)));
+        SetField(GetField(tween, "closeTween"), "mCurve", new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.2f, -1f)));
         Transform[] ingredients = new Transform[7];
         Sprite[] sprites = new Sprite[7];
         for (int i = 0; i < 7; i++)
@@ -544,10 +544,5 @@ public static partial class MainScene
         puzzle.IdleColor = Color.gray;
         puzzle.CorrectColors = Color.green;
         return puzzle;
-    }
-
-    static object RoomsGetField(object target, string field)
-    {
-        return target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(target);
     }
 }

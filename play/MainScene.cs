@@ -81,6 +81,11 @@ public static partial class MainScene
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
     }
 
+    static object GetField(object target, string field)
+    {
+        return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
     /// <summary>Adds a window to the pop-up stack (PopUpManager.popUps), in the order the parts build them.</summary>
     static void AddPopUp(GameObject window)
     {
