@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 /// <summary>
 /// The cats of the game: their order, which are unlocked (saved as "Cat_" + id) and their data,

@@ -30,7 +30,7 @@ public class ScreenTaker : MonoBehaviour
     /// </summary>
     public void CaptureRectPerspective(RectTransform area, Action<Texture2D> then, TextureFormat format, Camera camera)
     {
-        StartCoroutine(Capture((int)area.rect.width, (int)area.rect.height, then, format));
+        CaptureRect(area, then, format, camera);
     }
 
     IEnumerator Capture(int width, int height, Action<Texture2D> then, TextureFormat format)

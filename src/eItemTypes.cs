@@ -1,8 +1,6 @@
 /// <summary>
-/// Kind of a room item: an ordinary one or one of the room's secrets.
+/// Kind of a room item.
 /// </summary>
 public enum eItemTypes
 {
-    normal,
-    secret
 }

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Google2u
 {
@@ -176,16 +174,7 @@ namespace Google2u
 		/// </summary>
 		public LangRow GetRow(string in_RowString)
 		{
-			LangRow outRow = null;
-			try
-			{
-				outRow = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
-			}
-			catch (ArgumentException)
-			{
-				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-			}
-			return outRow;
+			return LangRow.Find(Rows, typeof(rowIds), in_RowString);
 		}
 	}
 }

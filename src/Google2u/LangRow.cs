@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using UnityEngine;
 
 namespace Google2u
 {
@@ -40,6 +42,24 @@ namespace Google2u
 			_THAI = _EN;
 			_MY = _EN;
 			_CN_HongKong = _EN;
+		}
+
+		/// <summary>
+		/// The row whose index is the value of the ids enum named in_RowString (case-sensitive). An
+		/// unknown name is logged and gives null.
+		/// </summary>
+		internal static LangRow Find(List<LangRow> rows, Type ids, string in_RowString)
+		{
+			LangRow outRow = null;
+			try
+			{
+				outRow = rows[(int)Enum.Parse(ids, in_RowString)];
+			}
+			catch (ArgumentException)
+			{
+				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+			}
+			return outRow;
 		}
 	}
 }

@@ -17,10 +17,6 @@ namespace Google2u
 		public string _RU;
 		public string _CN_Simplified;
 		public string _CN_Taiwan;
-		/// <summary>
-		/// A column left empty in every row. It is not one of the indexed columns.
-		/// </summary>
-		public string _Blank;
 		public string _JPN;
 		public string _GER;
 		public string _ITA;
@@ -42,7 +38,6 @@ namespace Google2u
 			_RU = __RU.Trim();
 			_CN_Simplified = __CN_Simplified.Trim();
 			_CN_Taiwan = __CN_Taiwan.Trim();
-			_Blank = __Blank.Trim();
 			_JPN = __JPN.Trim();
 			_GER = __GER.Trim();
 			_ITA = __ITA.Trim();

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Google2u
 {
@@ -16,12 +14,10 @@ namespace Google2u
 
 		private Room_1()
 		{
-			Rows.Add(new RoomItemRow("Item_0", "Garden item 1", "Something a cat brought back from the garden."));
-			Rows.Add(new RoomItemRow("Item_1", "Garden item 2", "Something a cat brought back from the garden."));
-			Rows.Add(new RoomItemRow("Item_2", "Garden item 3", "Something a cat brought back from the garden."));
-			Rows.Add(new RoomItemRow("Item_3", "Garden item 4", "Something a cat brought back from the garden."));
-			Rows.Add(new RoomItemRow("Item_4", "Garden item 5", "Something a cat brought back from the garden."));
-			Rows.Add(new RoomItemRow("Item_5", "Garden item 6", "Something a cat brought back from the garden."));
+			for (int i = 0; i < 6; i++)
+			{
+				Rows.Add(new RoomItemRow("Item_" + i, "Garden item " + (i + 1), "Something a cat brought back from the garden."));
+			}
 		}
 
 		/// <summary>

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Google2u
 {
@@ -16,12 +14,10 @@ namespace Google2u
 
 		private Room_5()
 		{
-			Rows.Add(new RoomItemRow("Item_0", "Room 5 item 1", "Something a cat brought back from room 5."));
-			Rows.Add(new RoomItemRow("Item_1", "Room 5 item 2", "Something a cat brought back from room 5."));
-			Rows.Add(new RoomItemRow("Item_2", "Room 5 item 3", "Something a cat brought back from room 5."));
-			Rows.Add(new RoomItemRow("Item_3", "Room 5 item 4", "Something a cat brought back from room 5."));
-			Rows.Add(new RoomItemRow("Item_4", "Room 5 item 5", "Something a cat brought back from room 5."));
-			Rows.Add(new RoomItemRow("Item_5", "Room 5 item 6", "Something a cat brought back from room 5."));
+			for (int i = 0; i < 6; i++)
+			{
+				Rows.Add(new RoomItemRow("Item_" + i, "Room 5 item " + (i + 1), "Something a cat brought back from room 5."));
+			}
 		}
 
 		/// <summary>

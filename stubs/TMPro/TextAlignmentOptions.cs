@@ -4,9 +4,7 @@ namespace TMPro
     public enum TextAlignmentOptions
     {
         TopLeft,
-        Left,
         Center,
-        Right,
         Justified
     }
 }

@@ -30,11 +30,6 @@ namespace UnityEngine
             lastTrigger = name;
         }
 
-        public void ResetTrigger(string name)
-        {
-            if (lastTrigger == name) lastTrigger = null;
-        }
-
         public void Play(string stateName)
         {
             playedState = stateName;

@@ -5,8 +5,7 @@ namespace UnityEngine
     public enum TextureFormat
     {
         RGB24 = 3,
-        RGBA32 = 4,
-        ARGB32 = 5
+        RGBA32 = 4
     }
 
     public class Texture : Object
@@ -20,8 +19,6 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        public TextureFormat format { get; private set; }
-
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
         {
         }
@@ -30,7 +27,6 @@ namespace UnityEngine
         {
             texWidth = width;
             texHeight = height;
-            format = textureFormat;
         }
 
         /// <summary>Nothing is drawn, so the texture stays a blank image of its size.</summary>
@@ -47,20 +43,16 @@ namespace UnityEngine
     {
         public static RenderTexture active { get; set; }
 
-        public int depth { get; set; }
-
         public RenderTexture(int width, int height, int depth)
         {
             texWidth = width;
             texHeight = height;
-            this.depth = depth;
         }
     }
 
     public class Sprite : Object
     {
         public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
 
         // stand-in only: a blank placeholder sprite
         public Sprite() : this(new Texture2D(1, 1))
@@ -71,27 +63,11 @@ namespace UnityEngine
         public Sprite(Texture2D texture)
         {
             this.texture = texture;
-            rect = new Rect(0f, 0f, texture.width, texture.height);
-        }
-
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
-        {
-            Sprite s = new Sprite(texture);
-            s.rect = rect;
-            return s;
         }
     }
 
     public class Material : Object
     {
-        public Material()
-        {
-        }
-
-        public Material(Material source)
-        {
-            name = source.name;
-        }
     }
 
     public class AudioClip : Object

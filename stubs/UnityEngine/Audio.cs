@@ -20,9 +20,6 @@ namespace UnityEngine
         /// <summary>True from Play until Stop, or until the source is disabled.</summary>
         public bool isPlaying { get { return playing; } }
 
-        // stand-in only: the clip last given to PlayOneShot
-        public AudioClip lastOneShot { get; private set; }
-
         public void Play()
         {
             playing = true;
@@ -35,12 +32,6 @@ namespace UnityEngine
 
         public void PlayOneShot(AudioClip clip)
         {
-            lastOneShot = clip;
-        }
-
-        public void PlayOneShot(AudioClip clip, float volumeScale)
-        {
-            lastOneShot = clip;
         }
 
         void OnDisable()

@@ -44,18 +44,5 @@ namespace UnityEngine
                 c.y + (position.y / pixelHeight - 0.5f) * 2f * size,
                 c.z + position.z);
         }
-
-        public Vector3 WorldToScreenPoint(Vector3 position)
-        {
-            Vector3 c = transform.position;
-            return new Vector3(
-                ((position.x - c.x) / (2f * size * aspect) + 0.5f) * pixelWidth,
-                ((position.y - c.y) / (2f * size) + 0.5f) * pixelHeight,
-                position.z - c.z);
-        }
-
-        public void Render()
-        {
-        }
     }
 }

@@ -1,5 +1,4 @@
 // Stands in for the engine's Component (plain stand-in, engine): the part of a GameObject, with lookups.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -45,24 +44,9 @@ namespace UnityEngine
             return m_gameObject.GetComponent<T>();
         }
 
-        public Component GetComponent(Type type)
-        {
-            return m_gameObject.GetComponent(type);
-        }
-
-        public T[] GetComponents<T>()
-        {
-            return m_gameObject.GetComponents<T>();
-        }
-
         public T GetComponentInChildren<T>()
         {
             return m_gameObject.GetComponentInChildren<T>();
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return m_gameObject.GetComponentInChildren<T>(includeInactive);
         }
 
         public T[] GetComponentsInChildren<T>()
@@ -78,11 +62,6 @@ namespace UnityEngine
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
         {
             m_gameObject.GetComponentsInChildren<T>(includeInactive, result);
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            return m_gameObject.GetComponentInParent<T>();
         }
     }
 }

@@ -476,11 +476,6 @@ namespace UnityEngine
             invokes.RemoveAll(d => ReferenceEquals(d.owner, owner) && (method == null || d.method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return invokes.Exists(d => ReferenceEquals(d.owner, owner) && d.method == method);
-        }
-
         private static void RunInvokes()
         {
             foreach (Delayed d in invokes.ToArray())

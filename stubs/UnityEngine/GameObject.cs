@@ -11,19 +11,8 @@ namespace UnityEngine
         internal bool m_activeSelf = true;
         internal bool m_asset;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, false, false)
         {
-        }
-
-        /// <summary>Adds the given components; typeof(RectTransform) makes the transform a RectTransform.</summary>
-        public GameObject(string name, params Type[] components) : this(name, false, false)
-        {
-            foreach (Type t in components)
-                AddComponent(t);
         }
 
         internal GameObject(string name, bool rect, bool asset)
@@ -146,23 +135,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in components)
-                if (type.IsInstanceOfType(c))
-                    return c;
-            return null;
-        }
-
-        public T[] GetComponents<T>()
-        {
-            List<T> list = new List<T>();
-            foreach (Component c in components)
-                if (c is T)
-                    list.Add((T)(object)c);
-            return list.ToArray();
-        }
-
         public T GetComponentInChildren<T>()
         {
             return GetComponentInChildren<T>(false);
@@ -191,17 +163,6 @@ namespace UnityEngine
         {
             result.Clear();
             Collect(this, includeInactive, result, true);
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.m_parent)
-            {
-                T c = t.gameObject.GetComponent<T>();
-                if (c != null)
-                    return c;
-            }
-            return default(T);
         }
 
         private static void Collect<T>(GameObject go, bool includeInactive, List<T> list, bool top)

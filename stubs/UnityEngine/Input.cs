@@ -1,5 +1,5 @@
 // Stands in for the engine's Input (plain stand-in, device): the host or a test sets the mouse, keys and touches;
-// a button's or key's Down/Up is true until the end of the frame in which it changed.
+// a button's Down/Up or a key's Down is true until the end of the frame in which it changed.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -9,35 +9,24 @@ namespace UnityEngine
         Began,
         Moved,
         Stationary,
-        Ended,
-        Canceled
+        Ended
     }
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
-        public int tapCount { get; set; }
     }
 
     public enum KeyCode
     {
-        None = 0,
-        Backspace = 8,
-        Tab = 9,
-        Return = 13,
         Escape = 27,
         Space = 32,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        UpArrow = 273,
-        DownArrow = 274,
-        RightArrow = 275,
-        LeftArrow = 276,
-        RightShift = 303,
-        LeftShift = 304,
-        Mouse0 = 323
+        I = 105,
+        K = 107,
+        P = 112,
+        LeftShift = 304
     }
 
     public static class Input
@@ -47,7 +36,6 @@ namespace UnityEngine
         private static readonly bool[] buttonsUp = new bool[3];
         private static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
         private static Touch[] touches = new Touch[0];
 
         public static Vector3 mousePosition { get; private set; }
@@ -75,11 +63,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key)
         {
             return keysDown.Contains(key);
-        }
-
-        public static bool GetKeyUp(KeyCode key)
-        {
-            return keysUp.Contains(key);
         }
 
         public static int touchCount
@@ -117,8 +100,6 @@ namespace UnityEngine
                 return;
             if (down)
                 keysDown.Add(key);
-            else
-                keysUp.Add(key);
         }
 
         // stand-in only: the touches on the screen from now on (none when called with nothing); phases are as given
@@ -132,7 +113,6 @@ namespace UnityEngine
             for (int i = 0; i < 3; i++)
                 buttonsDown[i] = buttonsUp[i] = false;
             keysDown.Clear();
-            keysUp.Clear();
         }
 
         internal static void ResetAll()

@@ -27,30 +27,10 @@ namespace UnityEngine
                 FrameLoop.StopCoroutines(this, null, routine);
         }
 
-        public void StopAllCoroutines()
-        {
-            FrameLoop.StopCoroutines(this, null, null);
-        }
-
         /// <summary>Calls the method of that name (private ones too) after the delay, in game time.</summary>
         public void Invoke(string methodName, float time)
         {
             FrameLoop.AddInvoke(this, methodName, time);
-        }
-
-        public void CancelInvoke()
-        {
-            FrameLoop.CancelInvokes(this, null);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            FrameLoop.CancelInvokes(this, methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return FrameLoop.IsInvoking(this, methodName);
         }
     }
 }

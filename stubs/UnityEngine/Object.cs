@@ -21,11 +21,6 @@ namespace UnityEngine
             set { m_name = value; }
         }
 
-        public int GetInstanceID()
-        {
-            return instanceId;
-        }
-
         public override string ToString()
         {
             return name + " (" + GetType().FullName + ")";
@@ -75,13 +70,6 @@ namespace UnityEngine
             FrameLoop.QueueDestroy(obj);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (IsNull(obj))
-                return;
-            FrameLoop.DestroyNow(obj);
-        }
-
         public static T Instantiate<T>(T original) where T : Object
         {
             return Copy(original, null, false, false, default(Vector3), default(Quaternion));
@@ -90,16 +78,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             return Copy(original, parent, false, false, default(Vector3), default(Quaternion));
-        }
-
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-        {
-            return Copy(original, parent, worldPositionStays, false, default(Vector3), default(Quaternion));
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return Copy(original, null, false, true, position, rotation);
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object

@@ -7,12 +7,6 @@ namespace UnityEngine
     {
         static System.Random rng = new System.Random();
 
-        // stand-in only: reseeds, so a test can repeat a run
-        public static void InitState(int seed)
-        {
-            rng = new System.Random(seed);
-        }
-
         /// <summary>A float in [0, 1], both ends included.</summary>
         public static float value
         {

@@ -13,7 +13,6 @@ namespace UnityEngine
         }
 
         public Material material { get; set; }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         public int sortingOrder { get; set; }
     }
 
@@ -34,20 +33,9 @@ namespace UnityEngine
     {
         Vector3[] positions = new Vector3[2];
 
-        public int positionCount
-        {
-            get { return positions.Length; }
-            set { System.Array.Resize(ref positions, value); }
-        }
-
         public void SetPosition(int index, Vector3 position)
         {
             positions[index] = position;
-        }
-
-        public Vector3 GetPosition(int index)
-        {
-            return positions[index];
         }
     }
 }

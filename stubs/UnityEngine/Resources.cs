@@ -42,12 +42,6 @@ namespace UnityEngine
             return blank;
         }
 
-        public static Object Load(string path)
-        {
-            Object asset;
-            return assets.TryGetValue(path, out asset) ? asset : null;
-        }
-
         public static void UnloadAsset(Object assetToUnload)
         {
         }
@@ -83,14 +77,5 @@ namespace UnityEngine
     /// <summary>Always finished: nothing here loads in the background.</summary>
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone
-        {
-            get { return true; }
-        }
-
-        public float progress
-        {
-            get { return 1f; }
-        }
     }
 }

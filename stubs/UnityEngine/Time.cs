@@ -12,11 +12,6 @@ namespace UnityEngine
             get { return (float)timeD; }
         }
 
-        public static float unscaledTime
-        {
-            get { return (float)unscaledTimeD; }
-        }
-
         public static float realtimeSinceStartup
         {
             get { return (float)unscaledTimeD; }
@@ -30,11 +25,6 @@ namespace UnityEngine
         public static float deltaTime
         {
             get { return FrameLoop.FrameTime * scale; }
-        }
-
-        public static float unscaledDeltaTime
-        {
-            get { return FrameLoop.FrameTime; }
         }
 
         public static float fixedDeltaTime

@@ -18,22 +18,10 @@ namespace UnityEngine
             set { m_localPosition = value; }
         }
 
-        public Quaternion localRotation
-        {
-            get { return m_localRotation; }
-            set { m_localRotation = value; }
-        }
-
         public Vector3 localScale
         {
             get { return m_localScale; }
             set { m_localScale = value; }
-        }
-
-        public Vector3 localEulerAngles
-        {
-            get { return m_localRotation.eulerAngles; }
-            set { m_localRotation = Quaternion.Euler(value); }
         }
 
         /// <summary>The parent's position plus the parent's rotation applied to the local position scaled by the parent's scale.</summary>
@@ -77,16 +65,6 @@ namespace UnityEngine
             set { SetParent(value, true); }
         }
 
-        public Transform root
-        {
-            get { return m_parent == null ? this : m_parent.root; }
-        }
-
-        public int childCount
-        {
-            get { return children.Count; }
-        }
-
         public Transform GetChild(int index)
         {
             return children[index];
@@ -115,27 +93,6 @@ namespace UnityEngine
         public IEnumerator GetEnumerator()
         {
             return children.ToArray().GetEnumerator();
-        }
-
-        public int GetSiblingIndex()
-        {
-            return m_parent == null ? 0 : m_parent.children.IndexOf(this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            if (m_parent == null)
-                return;
-            m_parent.children.Remove(this);
-            m_parent.children.Insert(0, this);
-        }
-
-        public void SetAsLastSibling()
-        {
-            if (m_parent == null)
-                return;
-            m_parent.children.Remove(this);
-            m_parent.children.Add(this);
         }
 
         public bool IsChildOf(Transform other)

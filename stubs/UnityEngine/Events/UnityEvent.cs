@@ -21,11 +21,6 @@ namespace UnityEngine.Events
             listeners.RemoveAll(l => l == call);
         }
 
-        public void RemoveAllListeners()
-        {
-            listeners.Clear();
-        }
-
         /// <summary>Calls every listener in the order added; a listener added or removed meanwhile counts from the next call.</summary>
         public void Invoke()
         {
