@@ -167,7 +167,8 @@ public class SystemsTests
         FrameLoop.Run(0.1f);
         Assert.False(flash.enabled);
         Assert.True(CanvasManager.instance.UpperGroup.activeSelf);
-        Assert.Contains("#KleptoCats", NPBinding.Sharing.LastText);
+        Assert.Contains(new[] { Google2u.Game.rowIds.Share_Item_1, Google2u.Game.rowIds.Share_Item_2, Google2u.Game.rowIds.Share_Item_3 },
+            row => NPBinding.Sharing.LastText.StartsWith(LanguageWizard.GetGameText(row)));
         Assert.Equal(Screen.width, NPBinding.Sharing.LastImage.width);
         FrameLoop.Run(3f);
         int paid = Inventory.GetCoinCount() - coins;
