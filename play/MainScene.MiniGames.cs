@@ -149,15 +149,9 @@ public static partial class MainScene
         GameObject player = Obj("Player", root);
         GameObject rewards = Obj("Rewards", root);
         GameObject cat = Obj("Cat", player);
-        List<SpriteRenderer> parts = new List<SpriteRenderer>();
-        string[] partNames = { "body", "head", "tail", "ears", "legs", "eyes", "mouth" };
-        for (int i = 0; i < partNames.Length; i++)
-        {
-            parts.Add(Add<SpriteRenderer>(partNames[i], cat));
-        }
+        CatBody(cat);
         cat.AddComponent<Animator>();
         BFDKitty kitty = cat.AddComponent<BFDKitty>();
-        kitty.catRenderers = parts;
         player.AddComponent<BoxCollider2D>();
         Minigame_SneikPlayer sneik = player.AddComponent<Minigame_SneikPlayer>();
         sneik.rBody = player.AddComponent<Rigidbody2D>();
