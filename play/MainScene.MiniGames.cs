@@ -59,10 +59,7 @@ public static partial class MainScene
         ui.scoreItem = new Sprite[0];
         ui.label = Label("Instructions", ui.instructionsIMG.gameObject);
 
-        ui.catFace = Add<CatFaceUI>("CatFace", go, false);
-        ui.catFace.Face = Add<Image>("Face", ui.catFace.gameObject);
-        ui.catFace.Eyes = Add<Image>("Eyes", ui.catFace.gameObject);
-        ui.catFace.Mouth = Add<Image>("Mouth", ui.catFace.gameObject);
+        ui.catFace = CatFace(go, false);
 
         // The upper bar's store button is the currency button; it is off while a mini-game plays.
         ui.currency = StoreButton;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using HyperStore;
 using TMPro;
 using UnityEngine;
@@ -190,12 +189,7 @@ public static partial class MainScene
         // The cat being dressed.
         GameObject cat = Obj("Cat", window);
         b.catObj = cat.AddComponent<BFDKitty>();
-        b.catObj.bHatFront = ShopWear(cat, "hat_front");
-        b.catObj.bHatSide = ShopWear(cat, "hat_side");
-        b.catObj.bMask = ShopWear(cat, "mask");
-        b.catObj.bNeck = ShopWear(cat, "neck");
-        b.catObj.bShoesFront = ShopWear(cat, "shoes_front");
-        b.catObj.bShoesSide = ShopWear(cat, "shoes_side");
+        FillWear(b.catObj);
 
         // One tab per wearable type; its icon takes the chosen piece off.
         BoutiqueUISelected[] tabs = new BoutiqueUISelected[4];
@@ -245,10 +239,5 @@ public static partial class MainScene
         b.gemsTxt = Label("Text", b.gemsBtn.gameObject);
         b.buyBtn = ButtonObj("Buy", window, b.Buy).image;
         b.readyBtn = ButtonObj("Ready", window, b.EquipItem).image;
-    }
-
-    static List<SpriteRenderer> ShopWear(GameObject cat, string name)
-    {
-        return new List<SpriteRenderer> { Add<SpriteRenderer>(name, cat) };
     }
 }

@@ -108,10 +108,7 @@ public static partial class MainScene
         arManager.ScreenArea.sizeDelta = new Vector2(750f, 1334f);
         arManager.ScreenPicture = Obj("ScreenPicture", arCanvas, false);
         arManager.ARKitty.NameLabel = Label("CatName", arCanvas);
-        arManager.face = Add<CatFaceUI>("CatFace", arCanvas);
-        arManager.face.Face = Add<Image>("Face", arManager.face.gameObject);
-        arManager.face.Eyes = Add<Image>("Eyes", arManager.face.gameObject);
-        arManager.face.Mouth = Add<Image>("Mouth", arManager.face.gameObject);
+        arManager.face = CatFace(arCanvas);
         GameObject arButtons = Obj("ARButtons", arCanvas);
         ButtonObj("Back", arButtons, arManager.DisableAR);
         ButtonObj("NextCat", arButtons, arManager.SetNextCat);

@@ -75,6 +75,16 @@ public static partial class MainScene
         return button;
     }
 
+    /// <summary>A cat's face of three images (CatFaceUI).</summary>
+    static CatFaceUI CatFace(GameObject parent, bool active = true)
+    {
+        CatFaceUI face = Add<CatFaceUI>("CatFace", parent, active);
+        face.Face = Add<Image>("Face", face.gameObject);
+        face.Eyes = Add<Image>("Eyes", face.gameObject);
+        face.Mouth = Add<Image>("Mouth", face.gameObject);
+        return face;
+    }
+
     /// <summary>Sets a private serialized field, as the scene file does.</summary>
     static void SetField(object target, string field, object value)
     {

@@ -44,7 +44,7 @@ public class CatSlot
     public void SetDate(DateTime date)
     {
         PlayerPrefs.SetString(Key("Date"), date.Ticks.ToString());
-        PlayerPrefs.SetFloat(HyperSaveNames.FixedFloatKeys.CatSlotTotalSeconds_.ToString() + index,
+        HyperSave.SetFixedFloat(HyperSaveNames.FixedFloatKeys.CatSlotTotalSeconds_, index,
             (float)(date - UnbiasedTime.Instance.Now()).TotalSeconds);
     }
 

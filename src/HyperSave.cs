@@ -31,6 +31,11 @@ public static class HyperSave
         return PlayerPrefs.GetFloat(key.ToString() + index);
     }
 
+    public static void SetFixedFloat(HyperSaveNames.FixedFloatKeys key, int index, float value)
+    {
+        PlayerPrefs.SetFloat(key.ToString() + index, value);
+    }
+
     public static int GetPairedIntValue(HyperSaveNames.MixedKeys key, int first, int second)
     {
         return PlayerPrefs.GetInt(GetPairedKey(key, first, second));

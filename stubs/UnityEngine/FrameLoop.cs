@@ -485,9 +485,7 @@ namespace UnityEngine
                 invokes.Remove(d);
                 if (!d.owner.m_destroyed)
                 {
-                    MethodInfo m = null;
-                    for (Type t = d.owner.GetType(); t != null && m == null; t = t.BaseType)
-                        m = t.GetMethod(d.method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                    MethodInfo m = Find(d.owner.GetType(), d.method, Type.EmptyTypes);
                     if (m == null)
                         Debug.LogError("Trying to Invoke method: " + d.owner.GetType().Name + "." + d.method + " couldn't be called.");
                     Send(d.owner, m, null);

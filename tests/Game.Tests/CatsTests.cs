@@ -29,19 +29,6 @@ public class CatsTests
         PlayerPrefs.SetInt("CatSlot" + slot + "_Room", room);
     }
 
-    static void Press(Component under, string name)
-    {
-        foreach (Button b in under.GetComponentsInChildren<Button>(true))
-        {
-            if (b.name == name)
-            {
-                b.OnPointerClick(new PointerEventData(null));
-                return;
-            }
-        }
-        throw new ArgumentException(name);
-    }
-
     static void Tap(Kitty kitty)
     {
         kitty.OnPointerClick(new PointerEventData(null));
@@ -67,7 +54,7 @@ public class CatsTests
         Assert.False(menu.PortalGroup.activeSelf);
         Assert.Equal(KActions.hungry, kitty.IA.standingAction);
 
-        Press(menu, "Feed");
+        TestScene.Press(menu.gameObject, "Feed");
         Assert.True(CatInteraction.instance.Bowl.gameObject.activeSelf);
         FrameLoop.Run(2.5f);
         Assert.False(CatInteraction.instance.Bowl.gameObject.activeSelf);
@@ -76,13 +63,13 @@ public class CatsTests
         Assert.True(menu.PortalGroup.activeSelf);
 
         // Let go, then pick it again to pet it.
-        Press(MainScene.Canvas.catInteraction, "DeselectArea");
+        TestScene.Press(MainScene.Canvas.catInteraction.gameObject, "DeselectArea");
         FrameLoop.Run(1f);
         Assert.Null(CatInteractionUI.lastKitty);
         Kitty petted = null;
         kitty.KittyPet = delegate(Kitty k) { petted = k; };
         Tap(kitty);
-        Press(menu, "Pet");
+        TestScene.Press(menu.gameObject, "Pet");
         FrameLoop.Run(2.5f);
         Assert.Same(kitty, petted);
 
@@ -92,14 +79,14 @@ public class CatsTests
         box.OnPointerClick(new PointerEventData(null));
         BFD_NewCat window = BFDManager.instance.bfdNewCat;
         Assert.True(window.gameObject.activeSelf);
-        Press(window, "Open");
+        TestScene.Press(window.gameObject, "Open");
         Assert.Equal(0, Inventory.GetGemCount());
         Assert.Equal(2, CatManager.UnlockedCats.Count);
         int newCat = CatManager.UnlockedCats[1];
         Assert.Equal(newCat, window.Cat.SkinID);
         Assert.True(RoomCat(newCat).gameObject.activeSelf);
         Assert.Equal("0/" + CatPurchaser.Price + "<sprite=26>", box.label.text);
-        Press(window, "Close");
+        TestScene.Press(window.gameObject, "Close");
         FrameLoop.Step();
         Assert.False(window.gameObject.activeSelf);
         Assert.Empty(FrameLoop.Errors);
@@ -112,7 +99,7 @@ public class CatsTests
         FrameLoop.Run(2f);
         Kitty kitty = RoomCat(0);
         Tap(kitty);
-        Press(kitty.CatOptionCanvas, "PortalButton");
+        TestScene.Press(kitty.CatOptionCanvas.gameObject, "PortalButton");
         FrameLoop.Run(1.5f);
 
         CatSlot slot = CatSlotsActions.Instance.GetSlot(0);
@@ -137,8 +124,8 @@ public class CatsTests
         Assert.StartsWith(EconomyValues.GetPrice(Google2u.Economy.rowIds.BELL_MAXPRICE).ToString(), bell.GetComponentInChildren<TextMeshProUGUI>().text);
         bool found = loot.Key == eTheftTypes.GenericItem && ItemManager.IsItemUnlocked(loot.Value, room);
         Inventory.AddCoins(60);
-        Press(ui, "Bell");
-        Press(MainScene.Canvas.confirmation, "Yes");
+        TestScene.Press(ui.gameObject, "Bell");
+        TestScene.Press(MainScene.Canvas.confirmation.gameObject, "Yes");
         Assert.False(slot.OnTheft());
         Assert.Equal(1 + 8, CatTravelController.TravelCount);
         if (loot.Key == eTheftTypes.Memento)
@@ -163,7 +150,7 @@ public class CatsTests
             PlayerPrefs.SetInt("Cat_0Mementos_2", 1);
             Trip(0, 0, -1, (int)eTheftTypes.Memento + ":5", 0);
         });
-        Press(TimerManager.instance.timerSlots[0], "Slot_0");
+        TestScene.Press(TimerManager.instance.timerSlots[0].gameObject, "Slot_0");
         Assert.True(MementoManager.IsMementoUnlocked(0, 5));
         Assert.Equal(2, MementoManager.GetUnlockedMementoCount(0));
         Assert.Equal(0, MementoManager.GetUnlockedMementoCount(1));
@@ -172,14 +159,14 @@ public class CatsTests
         // The album (the item log) opens a cat's memento.
         MementoPuzzleDrawer drawer = MainScene.UI.GetComponentInChildren<MementoPuzzleDrawer>(true);
         PopUpManager.instance.OpenPopUp(MainScene.ItemLog);
-        Press(MainScene.ItemLog.transform, "Memento_0");
+        TestScene.Press(MainScene.ItemLog, "Memento_0");
         Assert.Equal("Memento_000(Clone)", drawer.SpawnedMemento.name);
         Assert.Same(drawer.MementoNode, drawer.SpawnedMemento.transform.parent);
         for (int i = 0; i < drawer.Pieces.Count; i++)
             Assert.Equal(i != 2 && i != 5, drawer.Pieces[i].gameObject.activeSelf);
         Assert.Equal(CatManager.GetCat(0).mementoColor, drawer.Pieces[0].GetComponent<Image>().color);
 
-        Press(MainScene.ItemLog.transform, "Memento_1");
+        TestScene.Press(MainScene.ItemLog, "Memento_1");
         Assert.Equal("Memento_001(Clone)", drawer.SpawnedMemento.name);
         Assert.All(drawer.Pieces, p => Assert.True(p.gameObject.activeSelf));
         // Closing the memento goes back to the album.
@@ -273,13 +260,13 @@ public class CatsTests
         TestScene.Start(delegate { Returning(1); Trip(0, 0, 600, (int)type + ":" + id, room); });
         UISlot ui = TimerManager.instance.timerSlots[0];
         Assert.False(SceneCatController.instance.SkinPerSceneCat.ContainsKey(0));
-        Press(ui, "Slot_0");
+        TestScene.Press(ui.gameObject, "Slot_0");
         Assert.True(ui.LinkedCatSlot.OnTheft());
 
         PlayerPrefs.SetString("CatSlot0_Date", DateTime.Now.AddSeconds(-1).Ticks.ToString());
         FrameLoop.Run(0.3f);
         Assert.True(ui.catAnimation.gameObject.activeSelf);
-        Press(ui, "Slot_0");
+        TestScene.Press(ui.gameObject, "Slot_0");
         Assert.False(ui.LinkedCatSlot.OnTheft());
         Assert.Equal(coins, Inventory.GetCoinCount());
         Assert.True(type != eTheftTypes.Memento || MementoManager.IsMementoUnlocked(0, id));

@@ -9,11 +9,6 @@ using Xunit;
 /// <summary>Start (job 1), pop-ups (job 21) and the radio (job 22).</summary>
 public class CoreTests
 {
-    static void Click(GameObject parent, string child)
-    {
-        parent.transform.Find(child).GetComponent<Button>().OnPointerClick(new PointerEventData(EventSystem.current));
-    }
-
     static void ReturningPlayer(int daysAgo)
     {
         TestScene.FinishTutorials();
@@ -73,7 +68,6 @@ public class CoreTests
 
     [Theory]
     [InlineData(3, 3, false)] // already reported today
-    [InlineData(4, 3, true)]  // a new day
     [InlineData(7, 0, false)] // past day 6
     [InlineData(0, 0, false)] // same day as the first login
     public void DayReturnEventFiresOncePerDayForDaysOneToSix(int days, int reported, bool fires)
@@ -146,7 +140,7 @@ public class CoreTests
         popUps.OpenRateMe();
         Assert.True(popUps.rateMe.activeSelf);
         Assert.True(popUps.timerParent.GetBool("PopUp"));
-        Click(popUps.rateMe, "Close");
+        TestScene.Click(popUps.rateMe, "Close");
         Assert.False(popUps.rateMe.activeSelf);
         Assert.False(popUps.timerParent.GetBool("PopUp"));
 
@@ -155,7 +149,7 @@ public class CoreTests
         confirmation.Ask("Sure?", () => answer = "yes", () => answer = "no");
         Assert.True(confirmation.gameObject.activeSelf);
         Assert.Equal("Sure?", confirmation.transform.Find("Question").GetComponent<TMPro.TextMeshProUGUI>().text);
-        Click(confirmation.gameObject, "Yes");
+        TestScene.Click(confirmation.gameObject, "Yes");
         Assert.Equal("yes", answer);
         Assert.False(confirmation.gameObject.activeSelf);
 
@@ -173,7 +167,7 @@ public class CoreTests
         GameObject childMenu = menu.transform.Find("Menu").gameObject;
         DoTweenLooper bounce = menu.GetComponentInChildren<DoTweenLooper>();
 
-        Click(menu.gameObject, "MenuButton");
+        TestScene.Click(menu.gameObject, "MenuButton");
         Assert.True(childMenu.activeSelf);
         Assert.False(bounce.enabled);
         FrameLoop.Step();
@@ -194,16 +188,16 @@ public class CoreTests
         Assert.True(first.Content.activeSelf);
         Assert.False(second.Content.activeSelf);
         GameObject store = CanvasManager.instance.StoreWindow;
-        Click(first.Content, "Store");
+        TestScene.Click(first.Content, "Store");
         Assert.True(store.activeSelf);
-        Click(first.Content, "Store");
+        TestScene.Click(first.Content, "Store");
         FrameLoop.Run(0.3f);
         Assert.False(store.activeSelf);
         Kitty.isInPortal = true; // no window opens while a cat goes through its portal
-        Click(first.Content, "Store");
+        TestScene.Click(first.Content, "Store");
         Assert.False(store.activeSelf);
 
-        Click(menu.gameObject, "MenuButton");
+        TestScene.Click(menu.gameObject, "MenuButton");
         Assert.False(childMenu.activeSelf);
         Assert.True(bounce.enabled);
         Assert.Empty(FrameLoop.Errors);

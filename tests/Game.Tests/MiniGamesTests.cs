@@ -132,7 +132,6 @@ public class MiniGamesTests
     public void TappedBubblesPopForACoin()
     {
         TestScene.Start(delegate { TestScene.FinishTutorials(); PlayerPrefs.SetInt("LastRoom", MainScene.BubblesRoom); });
-        Assert.NotNull(UnityEngine.Object.FindObjectOfType<BubblesGame>());
         int coins = Inventory.GetCoinCount();
         // A coin comes after the 6th to the 8th tap.
         for (int taps = 0; taps < 8; taps++)

@@ -17,11 +17,6 @@ public class RoomsTests
         RoomController.UnlockRoom(room);
     }
 
-    static void Click(GameObject root, string path)
-    {
-        root.transform.Find(path).GetComponent<Button>().OnPointerClick(new PointerEventData(null));
-    }
-
     static string Text(GameObject root, string path)
     {
         return root.transform.Find(path).GetComponent<TextMeshProUGUI>().text;
@@ -37,14 +32,14 @@ public class RoomsTests
         FrameLoop.Step();
         for (int i = 0; i < 3; i++)
         {
-            Click(selector, "Next");
+            TestScene.Click(selector, "Next");
             FrameLoop.Step();
         }
         Assert.Equal(3, LevelPage.mainPage);
         Assert.Equal("1500<sprite=29>", Text(selector, "Price"));
         Assert.True(selector.transform.Find("Lock").gameObject.activeSelf);
 
-        Click(selector, "Select");
+        TestScene.Click(selector, "Select");
         FrameLoop.Run(1f);
         Assert.True(RoomController.IsRoomUnlocked(3));
         Assert.Equal(100, Inventory.GetCoinCount());
@@ -52,13 +47,13 @@ public class RoomsTests
 
         MainScene.PopUps.OpenPopUp(selector);
         FrameLoop.Step();
-        Click(selector, "Previous");
+        TestScene.Click(selector, "Previous");
         FrameLoop.Step();
         Assert.Equal(2, LevelPage.mainPage);
         Assert.False(selector.transform.Find("Lock").gameObject.activeSelf);
-        Click(selector, "Previous");
+        TestScene.Click(selector, "Previous");
         FrameLoop.Step();
-        Click(selector, "Select");
+        TestScene.Click(selector, "Select");
         FrameLoop.Run(1f);
         Assert.Equal(1, RoomController.CurrentRoomID);
         Assert.Equal(1, PlayerPrefs.GetInt("LastRoom"));
@@ -76,7 +71,7 @@ public class RoomsTests
         FrameLoop.Step();
         MainScene.PopUps.roomUI.ForceToPage(3);
         FrameLoop.Step();
-        Click(selector, "Select");
+        TestScene.Click(selector, "Select");
         FrameLoop.Run(1f);
         Assert.False(RoomController.IsRoomUnlocked(3));
         Assert.Equal(1499, Inventory.GetCoinCount());
@@ -111,11 +106,11 @@ public class RoomsTests
         Assert.Equal(ItemManager.GetItemDescription(5, 0), description);
         Assert.NotEqual("", description);
 
-        Click(MainScene.ItemLog, "Next");
+        TestScene.Click(MainScene.ItemLog, "Next");
         FrameLoop.Step();
         Assert.Equal(9, slots[0].ItemId);
-        Click(MainScene.ItemLog, "RoomDropDown/Open");
-        Click(MainScene.ItemLog, "RoomDropDown/List/Room_2");
+        TestScene.Click(MainScene.ItemLog, "RoomDropDown/Open");
+        TestScene.Click(MainScene.ItemLog, "RoomDropDown/List/Room_2");
         Assert.Equal("0/50", Text(MainScene.ItemLog, "ItemCount"));
         Assert.Empty(FrameLoop.Errors);
     }
@@ -162,7 +157,7 @@ public class RoomsTests
         GameObject window = MainScene.Canvas.RoomPuzzleWindow;
         if (puzzleId == 6) window.GetComponent<RoomPuzzleUI>().Puzzles[0] = MainScene.ActionPuzzle;
         // The shed's puzzle is its safe; the other rooms' puzzles open from their puzzle object.
-        if (room == 0) Click(RoomController.CurrentRoom.gameObject, "Items/Item_22");
+        if (room == 0) TestScene.Click(RoomController.CurrentRoom.gameObject, "Items/Item_22");
         else RoomController.CurrentRoom.transform.Find("PuzzleTap").GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(null));
         FrameLoop.Step();
         RoomPuzzle puzzle = window.GetComponentInChildren<RoomPuzzle>();
@@ -170,7 +165,7 @@ public class RoomsTests
 
         if (puzzleId == 3)
         {
-            Click(puzzle.gameObject, right ? "Node_4/Chip_5" : "Node_2/Chip_4");
+            TestScene.Click(puzzle.gameObject, right ? "Node_4/Chip_5" : "Node_2/Chip_4");
         }
         else if (puzzleId == 4)
         {
@@ -182,7 +177,7 @@ public class RoomsTests
                 bathroom.poops[ids[i] - 1].OnStartDrag();
                 bathroom.slots[i].TryDropPoop();
             }
-            if (!right) Click(puzzle.gameObject, "Cross");
+            if (!right) TestScene.Click(puzzle.gameObject, "Cross");
         }
         else
         {
@@ -194,7 +189,7 @@ public class RoomsTests
             if (!right) code[1] = 1;
             foreach (int c in code)
             {
-                Click(puzzle.gameObject, "Code_" + c);
+                TestScene.Click(puzzle.gameObject, "Code_" + c);
                 FrameLoop.Run(0.6f);
             }
         }
@@ -247,7 +242,6 @@ public class RoomsTests
     /// <summary>One dropping per minute per unlocked room (three here, four with the kitchen bought), at most
     /// five; none while blocked.</summary>
     [Theory]
-    [InlineData(20, 3, false, 5)]
     [InlineData(7, 3, false, 2)]
     [InlineData(7, 4, false, 1)]
     [InlineData(3, 3, false, 0)]

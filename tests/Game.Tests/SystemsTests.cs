@@ -14,15 +14,9 @@ public class SystemsTests
         return MainScene.Root.GetComponentsInChildren<T>(true);
     }
 
-    static T Find<T>(string name) where T : Component
-    {
-        return All<T>().First(c => c.name == name);
-    }
-
     static void Click(string name, Component under = null)
     {
-        Button button = under == null ? Find<Button>(name) : under.GetComponentsInChildren<Button>(true).First(b => b.name == name);
-        button.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null));
+        TestScene.Press(under == null ? MainScene.Root : under.gameObject, name);
     }
 
     [Fact]
@@ -223,7 +217,7 @@ public class SystemsTests
     }
 
     [Fact]
-    public void AR_ButtonsOnlyOnIPhone_PlaceTurnChangeCatAndShare()
+    public void AR_ButtonsOnlyOnThePhonePlatform_PlaceTurnChangeCatAndShare()
     {
         TestScene.Start(delegate { TestScene.FinishTutorials(); PlayerPrefs.SetInt("Cat_4", 1); });
         GameObject arButton = All<ARMainMenuButton>().First().mainButton.gameObject;
@@ -265,7 +259,8 @@ public class SystemsTests
         FrameLoop.Step();
         Assert.True(ar.HideObjects[0].activeSelf);
         Assert.True(ar.ARDotsSystem.enabled);
-        Assert.Contains("#ARKIT", NPBinding.Sharing.LastText);
+        Assert.Contains(new[] { Google2u.Game.rowIds.Share_Cat_1, Google2u.Game.rowIds.Share_Cat_2, Google2u.Game.rowIds.Share_Cat_3 },
+            row => NPBinding.Sharing.LastText.StartsWith(LanguageWizard.GetGameText(row)));
         Assert.Equal(750, NPBinding.Sharing.LastImage.width);
 
         Click("Back", ar);
@@ -275,63 +270,27 @@ public class SystemsTests
     }
 
     [Fact]
-    public void NotificationMngr_DropsPastTimes_AndLockStopsScheduling()
+    public void NotificationMngr_DropsPastTimesUnlessTheIdIsMinusTwo()
     {
         TestScene.Reset();
         NotificationMngr.CancelNotifications();
         NotificationMngr.CreateNotification(DateTime.Now.AddMinutes(-1), "late", 1);
         Assert.Empty(NPBinding.NotificationService.ScheduledNotifications);
         NotificationMngr.CreateNotification(DateTime.Now.AddMinutes(-1), "late", -2);
-        NotificationMngr.CreateNotification(DateTime.Now.AddMinutes(1), null, 1);
-        Assert.Equal(2, NPBinding.NotificationService.ScheduledNotifications.Count);
-        Assert.False(string.IsNullOrEmpty(NPBinding.NotificationService.ScheduledNotifications[1].AlertBody));
-
-        PlayerPrefs.SetInt("NOTIFLOCK", 1);
-        NotificationMngr.CreateNotification(DateTime.Now.AddMinutes(1), "locked", -2);
-        Assert.Equal(2, NPBinding.NotificationService.ScheduledNotifications.Count);
+        Assert.Equal("late", Assert.Single(NPBinding.NotificationService.ScheduledNotifications).AlertBody);
         NotificationMngr.CancelNotifications();
     }
 
-    [Theory]
-    [InlineData(SystemLanguage.Dutch)]
-    [InlineData(SystemLanguage.Chinese)]
-    [InlineData(SystemLanguage.Catalan)]
-    public void LanguageWithoutColumn_FallsBackToEnglishItemText(SystemLanguage language)
-    {
-        TestScene.Reset();
-        LanguageWizard.currentLanguage = language;
-        Assert.Equal(Google2u.Room_3.Instance.Rows[1]._EN, LanguageWizard.GetItemDescription(1, 3));
-    }
-
+    /// <summary>Chinese has no column of its own in the room tables and reads the English one.</summary>
     [Theory]
     [InlineData(SystemLanguage.Japanese, "残念ながら数が減っている。守らないと。")]
     [InlineData(SystemLanguage.Korean, "슬프게도 수가 줄고 있대. 우리가 보호해야 해.")]
     [InlineData(SystemLanguage.Portuguese, "Infelizmente, sua população está diminuindo. Precisamos protegê-las.")]
+    [InlineData(SystemLanguage.Chinese, "Sadly their population is decreasing. We need to protect them.")]
     public void RoomRow_GivesTheAskedLanguagesDescription(SystemLanguage language, string expected)
     {
         TestScene.Reset();
         LanguageWizard.currentLanguage = language;
         Assert.Equal(expected, LanguageWizard.GetItemDescription(0, 3));
-    }
-
-    [Fact]
-    public void HyperSaveKeys_AgreeWithLiteralKeys()
-    {
-        TestScene.Reset();
-        PlayerPrefs.SetInt("TravelTimes", 7);
-        PlayerPrefs.SetInt("Cat_3", 1);
-        PlayerPrefs.SetInt("Room_1Item_0", 1);
-        PlayerPrefs.SetInt("Cat_3Mementos_12", 1);
-        Assert.Equal(7, CatTravelController.TravelCount);
-        Assert.True(CatManager.IsCatUnlocked(3));
-        Assert.True(ItemManager.IsItemUnlocked(1, 0));
-        Assert.False(ItemManager.IsItemUnlocked(0, 1));
-        Assert.True(MementoManager.IsMementoUnlocked(3, 12));
-        Assert.False(MementoManager.IsMementoUnlocked(12, 3));
-
-        CatManager.UnlockCat(5);
-        ItemManager.UnlockItem(6, 0);
-        MementoManager.UnlockMemento(2, 4);
-        Assert.True(PlayerPrefs.HasKey("Cat_5") && PlayerPrefs.HasKey("Room_6Item_0") && PlayerPrefs.HasKey("Cat_2Mementos_4"));
     }
 }

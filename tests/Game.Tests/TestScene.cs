@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 // The game keeps its state in statics and the stand-in runs one scene at a time, so tests run one by one.
@@ -53,6 +55,27 @@ public static class TestScene
         PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1);
         PlayerPrefs.SetInt("Tutorial_Finished_Garden", 1);
         PlayerPrefs.SetInt("Tutorial_Finished_Lobby", 1);
+    }
+
+    /// <summary>Clicks the button at that path under the parent, as the event system would.</summary>
+    public static void Click(GameObject parent, string path)
+    {
+        parent.transform.Find(path).GetComponent<Button>().OnPointerClick(new PointerEventData(EventSystem.current));
+    }
+
+    /// <summary>Clicks the first button of that name under the parent (inactive ones included), as the event
+    /// system would.</summary>
+    public static void Press(GameObject parent, string name)
+    {
+        foreach (Button button in parent.GetComponentsInChildren<Button>(true))
+        {
+            if (button.name == name)
+            {
+                button.OnPointerClick(new PointerEventData(EventSystem.current));
+                return;
+            }
+        }
+        throw new ArgumentException("no button " + name);
     }
 
     static List<KeyValuePair<FieldInfo, object>> Snapshot()

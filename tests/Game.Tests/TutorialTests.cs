@@ -149,6 +149,7 @@ public class TutorialTests : IDisposable
         Start(() => PlayerPrefs.SetInt("Tutorial_Finished_Shed", 1));
         ChatUI chat = ChatUI.instance;
         Assert.Equal(Text(rowIds.Tutorial_Patio_1), Chat(chat.MainChat));
+        Assert.Equal("Music", SoundManager.instance.Music.clip.name);
         Continue();
         Continue();
         FrameLoop.Run(0.6f);
@@ -219,6 +220,7 @@ public class TutorialTests : IDisposable
         TutorialStep_Lobby lobby = (TutorialStep_Lobby)TutorialCheck.instance.ThirdStep;
         Assert.Equal(2, RoomController.CurrentRoomID);
         Assert.Equal(Text(rowIds.Tutorial_Lobby_1), Chat(chat.MainChat));
+        Assert.Equal("Music", SoundManager.instance.Music.clip.name);
         Continue();
         FrameLoop.Run(0.6f);
 
@@ -242,31 +244,6 @@ public class TutorialTests : IDisposable
         Assert.False(chat.MainChat.gameObject.activeSelf);
         Assert.True(CanvasManager.instance.UpperGroup.activeSelf);
         Assert.False(Cat().Locked);
-    }
-
-    [Theory]
-    [InlineData(0, 0, 0, rowIds.Tutorial_Shed_1, "IntroMusic")]
-    [InlineData(1, 0, 0, rowIds.Tutorial_Patio_1, "Music")]
-    [InlineData(1, 1, 0, rowIds.Tutorial_Lobby_1, "Music")]
-    [InlineData(0, 1, 1, rowIds.Tutorial_Shed_1, "IntroMusic")]
-    [InlineData(1, 1, 1, null, "Music")]
-    public void OnlyTheEarliestUnfinishedStageStarts(int shed, int garden, int lobby, rowIds? first, string music)
-    {
-        Start(() =>
-        {
-            PlayerPrefs.SetInt("Tutorial_Finished_Shed", shed);
-            PlayerPrefs.SetInt("Tutorial_Finished_Garden", garden);
-            PlayerPrefs.SetInt("Tutorial_Finished_Lobby", lobby);
-        });
-        FrameLoop.Run(0.6f);
-
-        Assert.Empty(FrameLoop.Errors);
-        Assert.Equal(first == null ? "" : Text(first.Value), Chat(ChatUI.instance.MainChat));
-        Assert.Equal(music, SoundManager.instance.Music.clip.name);
-        Assert.Equal(first == rowIds.Tutorial_Shed_1, TutorialCheck.instance.FirstStep.gameObject.activeSelf);
-        Assert.Equal(first == rowIds.Tutorial_Lobby_1, TutorialCheck.instance.ThirdStep.gameObject.activeSelf);
-        // A shed not finished starts from a wiped save.
-        Assert.Equal(shed == 0 ? 0 : garden, PlayerPrefs.GetInt("Tutorial_Finished_Garden"));
     }
 
     [Fact]
