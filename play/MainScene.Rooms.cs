@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public static partial class MainScene
@@ -28,6 +29,8 @@ public static partial class MainScene
         OnTapTurnOnOff bubbleTap = bubble.gameObject.AddComponent<OnTapTurnOnOff>();
         bubbleTap.waitBetweenTaps = 0f;
         bubbleTap.TapEvent.AddListener(bubble.Tap);
+        // The pop clip's event.
+        bubble.mAnimator.AddClipEvent("Pop", 0.25f, "Pop");
 
         for (int id = 0; id < RoomController.TotalRooms; id++)
         {
@@ -492,10 +495,11 @@ public static partial class MainScene
         puzzle.slots = new RomPuzzle_BathroomPoopSlot[8];
         for (int i = 0; i < 8; i++)
         {
-            Button button = ButtonObj("Slot_" + i, go);
-            button.transform.localPosition = new Vector3(i * 100f, 0f, 0f);
-            RomPuzzle_BathroomPoopSlot slot = button.gameObject.AddComponent<RomPuzzle_BathroomPoopSlot>();
+            Image image = Add<Image>("Slot_" + i, go);
+            image.transform.localPosition = new Vector3(i * 100f, 0f, 0f);
+            RomPuzzle_BathroomPoopSlot slot = image.gameObject.AddComponent<RomPuzzle_BathroomPoopSlot>();
             slot.puzzle = puzzle;
+            OnEvent(slot.gameObject, EventTriggerType.Drop, delegate { slot.TryDropPoop(); });
             puzzle.slots[i] = slot;
         }
         puzzle.poops = new RomPuzzle_BathroomPoop[6];
@@ -506,6 +510,8 @@ public static partial class MainScene
             piece.AddComponent<Image>();
             RomPuzzle_BathroomPoop poop = piece.AddComponent<RomPuzzle_BathroomPoop>();
             poop.ID = i + 1;
+            OnEvent(piece, EventTriggerType.BeginDrag, delegate { poop.OnStartDrag(); });
+            OnEvent(piece, EventTriggerType.EndDrag, delegate { poop.OnEndDrag(); });
             puzzle.poops[i] = poop;
         }
         puzzle.Cross = ButtonObj("Cross", go, puzzle.ResetCodes).gameObject;

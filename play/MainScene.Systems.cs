@@ -22,6 +22,10 @@ public static partial class MainScene
         settings.NotificationToggle = Add<Toggle>("Notifications", SettingsWindow);
         settings.PoopToogle = Add<Toggle>("Droppings", SettingsWindow);
         settings.CatPin = Add<Toggle>("CatPin", SettingsWindow);
+        settings.VolumeSlider.onValueChanged.AddListener(delegate { settings.SetVolume(); });
+        settings.NotificationToggle.onValueChanged.AddListener(delegate { settings.ToggleNotification(); });
+        settings.PoopToogle.onValueChanged.AddListener(delegate { settings.TogglePoop(); });
+        settings.CatPin.onValueChanged.AddListener(delegate { settings.ToogleCatPin(); });
         ButtonObj("English", SettingsWindow, settings.SetEnglish);
         ButtonObj("Spanish", SettingsWindow, settings.SetSpanish);
         ButtonObj("Close", SettingsWindow, PopUps.Back);
@@ -34,21 +38,25 @@ public static partial class MainScene
 
         Add<NotificationController>("NotificationController", Managers);
 
-        // Screenshots and sharing.
+        // Screenshots and sharing. The pop-up's group hides it while a capture is taken; the shares' group stops its
+        // share buttons once one has shared; the loot window offers the share of its loot (BFD_Item.Shares).
         SharePopUp = Obj("SharePopUp", UI, false);
         CanvasGroup shareGroup = SharePopUp.AddComponent<CanvasGroup>();
+        GameObject shares = Obj("Shares", SharePopUp);
+        CanvasGroup sharesGroup = shares.AddComponent<CanvasGroup>();
         GameObject logo = Obj("Logo", SharePopUp, false);
         RectTransform shotArea = Obj("ShotArea", SharePopUp).AddComponent<RectTransform>();
         shotArea.sizeDelta = new Vector2(600f, 400f);
         Camera roomCamera = Add<Camera>("RoomScreenshotCamera", Root, false);
-        BFDTakeScreenshotAndShare shareItem = SystemsShare("ShareItem", eTheftTypes.GenericItem, logo, shotArea, shareGroup, roomCamera);
-        ButtonObj("ShareItem", SharePopUp, shareItem.TakeScreenshot);
-        BFDTakeScreenshotAndShare shareMemento = SystemsShare("ShareMemento", eTheftTypes.Memento, logo, shotArea, shareGroup, roomCamera);
-        ButtonObj("ShareMemento", SharePopUp, shareMemento.TakeRectScreenshot);
-        BFDTakeScreenshotAndShare shareGold = SystemsShare("ShareGold", eTheftTypes.Gold, logo, shotArea, shareGroup, roomCamera);
-        ButtonObj("ShareGold", SharePopUp, shareGold.TakeScreenshot);
-        BFDTakeScreenshotAndShare shareRoom = SystemsShare("ShareRoom", eTheftTypes.Other, logo, shotArea, shareGroup, roomCamera);
-        ButtonObj("ShareRoom", SharePopUp, shareRoom.TakeFullRoomScreenShot);
+        BFDTakeScreenshotAndShare shareItem = SystemsShare("ShareItem", eTheftTypes.GenericItem, logo, shotArea, shareGroup, sharesGroup, roomCamera);
+        shareItem.GetComponent<Button>().onClick.AddListener(shareItem.TakeScreenshot);
+        BFDTakeScreenshotAndShare shareMemento = SystemsShare("ShareMemento", eTheftTypes.Memento, logo, shotArea, shareGroup, sharesGroup, roomCamera);
+        shareMemento.GetComponent<Button>().onClick.AddListener(shareMemento.TakeRectScreenshot);
+        BFDTakeScreenshotAndShare shareGold = SystemsShare("ShareGold", eTheftTypes.Gold, logo, shotArea, shareGroup, sharesGroup, roomCamera);
+        shareGold.GetComponent<Button>().onClick.AddListener(shareGold.TakeScreenshot);
+        BFDTakeScreenshotAndShare shareRoom = SystemsShare("ShareRoom", eTheftTypes.Other, logo, shotArea, shareGroup, sharesGroup, roomCamera);
+        shareRoom.GetComponent<Button>().onClick.AddListener(shareRoom.TakeFullRoomScreenShot);
+        UI.GetComponentInChildren<BFDManager>(true).bfdItem.Shares = new BFDTakeScreenshotAndShare[] { shareItem, shareMemento, shareGold };
         ButtonObj("Close", SharePopUp, PopUps.Back);
         ShareTimer timer = Add<ShareTimer>("ShareTimer", SharePopUp);
         timer.timerFill = Add<Image>("Fill", timer.gameObject);
@@ -64,8 +72,8 @@ public static partial class MainScene
         fullRoom.canvasToHide = new CanvasGroup[] { shareGroup };
         fullRoom.cameraForFullRoomStuff = Add<Camera>("FullRoomCamera", Root, false);
         fullRoom.cameraForFullRoomStuff.targetTexture = new RenderTexture(1024, 768, 24);
-        fullRoom.toDisableAtEnd = shareGroup;
-        ButtonObj("ShareFullRoom", SharePopUp, fullRoom.TakeFullLevelScreenshot);
+        fullRoom.toDisableAtEnd = sharesGroup;
+        ButtonObj("ShareFullRoom", shares, fullRoom.TakeFullLevelScreenshot);
 
         // The cat of the share picture, kept off.
         ShareCatSceneManager shareCat = Add<ShareCatSceneManager>("ShareCatScene", Root, false);
@@ -151,17 +159,18 @@ public static partial class MainScene
         return text;
     }
 
-    /// <summary>A share button of the share pop-up: hides the upper bar and the pop-up while it captures.</summary>
+    /// <summary>A share button of the share pop-up: hides the upper bar and the pop-up while it captures, then stops
+    /// the share buttons.</summary>
     static BFDTakeScreenshotAndShare SystemsShare(string name, eTheftTypes type, GameObject logo, RectTransform area,
-        CanvasGroup group, Camera roomCamera)
+        CanvasGroup group, CanvasGroup sharesGroup, Camera roomCamera)
     {
-        BFDTakeScreenshotAndShare share = Add<BFDTakeScreenshotAndShare>(name + "Shot", SharePopUp);
+        BFDTakeScreenshotAndShare share = ButtonObj(name, sharesGroup.gameObject).gameObject.AddComponent<BFDTakeScreenshotAndShare>();
         share.rewardType = type;
         share.goToHide = new GameObject[] { Canvas.UpperGroup };
         share.goToShow = new GameObject[0];
         share.canvasToHide = new CanvasGroup[] { group };
         share.screeenShotArea = area;
-        share.toDisableAtEnd = group;
+        share.toDisableAtEnd = sharesGroup;
         share.logo = logo;
         share.screenshotCamera = roomCamera;
         return share;

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
@@ -73,6 +74,20 @@ public static partial class MainScene
             button.onClick.AddListener(new UnityEngine.Events.UnityAction(onClick));
         }
         return button;
+    }
+
+    /// <summary>Wires an event of the event system on the object to a call, as the scene file's event trigger does.</summary>
+    static void OnEvent(GameObject go, EventTriggerType type, UnityEngine.Events.UnityAction<BaseEventData> call)
+    {
+        EventTrigger trigger = go.GetComponent<EventTrigger>();
+        if (trigger == null)
+        {
+            trigger = go.AddComponent<EventTrigger>();
+        }
+        EventTrigger.Entry entry = new EventTrigger.Entry();
+        entry.eventID = type;
+        entry.callback.AddListener(call);
+        trigger.triggers.Add(entry);
     }
 
     /// <summary>A cat's face of three images (CatFaceUI).</summary>

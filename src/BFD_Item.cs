@@ -19,6 +19,8 @@ public class BFD_Item : MonoBehaviour
     public Sprite GoldSprite;
     public BFD_Audio Audio;
     public float ShowSeconds = 3f;
+    /// <summary>The share pop-up's shares of an item, a memento piece and gold.</summary>
+    public BFDTakeScreenshotAndShare[] Shares;
 
     private eTheftTypes lootType;
     private int lootId;
@@ -35,6 +37,12 @@ public class BFD_Item : MonoBehaviour
             Icon.sprite = MementoSprite;
         else
             Icon.sprite = GoldSprite;
+        // The share pop-up offers the share that fits this loot, ready to share again.
+        for (int i = 0; i < Shares.Length; i++)
+        {
+            Shares[i].gameObject.SetActive(Shares[i].rewardType == type);
+            Shares[i].toDisableAtEnd.interactable = true;
+        }
         gameObject.SetActive(true);
         Audio.PlayAudio(eSoundClips.Pop_Open);
         StartCoroutine(Play());

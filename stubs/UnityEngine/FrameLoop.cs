@@ -193,6 +193,13 @@ namespace UnityEngine
             }
         }
 
+        // sends the method, by name, to every component of the object that has one (an animation event)
+        internal static void SendMessage(GameObject go, string method)
+        {
+            foreach (Component c in go.components.ToArray())
+                Send(c, Find(c.GetType(), method, Type.EmptyTypes), null);
+        }
+
         private static void Report(Exception e)
         {
             Errors.Add(e);

@@ -132,21 +132,20 @@ public class MiniGamesTests
     public void TappedBubblesPopForACoin()
     {
         TestScene.Start(delegate { TestScene.FinishTutorials(); PlayerPrefs.SetInt("LastRoom", MainScene.BubblesRoom); });
+        BubblesGame game = UnityEngine.Object.FindObjectOfType<BubblesGame>();
         int coins = Inventory.GetCoinCount();
-        // A coin comes after the 6th to the 8th tap.
-        for (int taps = 0; taps < 8; taps++)
+        // A coin comes after the 6th to the 8th tap; the pool holds eight bubbles.
+        for (int taps = 0; taps < 12; taps++)
         {
             Bubble bubble = null;
             StepUntil(() => (bubble = UnityEngine.Object.FindObjectOfType<Bubble>()) != null);
             bubble.GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(null));
-            Assert.Equal("Pop", bubble.mAnimator.lastTrigger);
-            FrameLoop.Step();
-            // The pop animation's event.
-            bubble.Pop();
-            Assert.False(bubble.gameObject.activeSelf);
+            // The pop clip ends, sending its event: the bubble pops back into the pool.
+            StepUntil(() => !bubble.gameObject.activeSelf);
+            Assert.Contains(bubble, game.BubblesQueue);
         }
         FrameLoop.Run(1f);
-        Assert.Equal(coins + 1, Inventory.GetCoinCount());
+        Assert.InRange(Inventory.GetCoinCount(), coins + 1, coins + 2);
         Assert.Empty(FrameLoop.Errors);
     }
 

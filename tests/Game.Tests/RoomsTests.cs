@@ -169,13 +169,17 @@ public class RoomsTests
         }
         else if (puzzleId == 4)
         {
-            RoomPuzzle_Bathroom bathroom = (RoomPuzzle_Bathroom)puzzle;
+            // Each dropping is dragged onto its slot, as the event system sends begin-drag, drop and end-drag.
             int[] ids = right ? new[] { 0, 3, 6, 2, 1, 0, 5, 4 } : new[] { 0, 4, 6, 2, 1, 0, 5, 3 };
+            PointerEventData drag = new PointerEventData(EventSystem.current);
             for (int i = 0; i < ids.Length; i++)
             {
                 if (ids[i] == 0) continue;
-                bathroom.poops[ids[i] - 1].OnStartDrag();
-                bathroom.slots[i].TryDropPoop();
+                EventTrigger piece = puzzle.transform.Find("Poop_" + ids[i]).GetComponent<EventTrigger>();
+                piece.OnBeginDrag(drag);
+                FrameLoop.Step();
+                puzzle.transform.Find("Slot_" + i).GetComponent<EventTrigger>().OnDrop(drag);
+                piece.OnEndDrag(drag);
             }
             if (!right) TestScene.Click(puzzle.gameObject, "Cross");
         }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -30,14 +31,12 @@ public class SystemsTests
         Assert.Equal(1f, settings.VolumeSlider.value);
         Assert.True(settings.NotificationToggle.isOn && settings.PoopToogle.isOn && settings.CatPin.isOn);
 
+        // The player slides the volume and taps the three switches off.
         settings.VolumeSlider.value = 0.37f;
-        settings.SetVolume();
-        settings.NotificationToggle.isOn = false;
-        settings.ToggleNotification();
-        settings.PoopToogle.isOn = false;
-        settings.TogglePoop();
-        settings.CatPin.isOn = false;
-        settings.ToogleCatPin();
+        foreach (Toggle toggle in new[] { settings.NotificationToggle, settings.PoopToogle, settings.CatPin })
+        {
+            toggle.OnPointerClick(new PointerEventData(EventSystem.current));
+        }
         Assert.Equal(0.35f, PlayerPrefs.GetFloat("MusicVolume"), 4);
         Assert.Equal(0.35f, SoundManager.instance.Music.volume, 4);
         Assert.Equal(1, PlayerPrefs.GetInt("NOTIFLOCK"));
@@ -51,8 +50,10 @@ public class SystemsTests
         Assert.Equal(SystemLanguage.English, LanguageWizard.currentLanguage);
 
         // Closing and opening again reads the stored values back.
-        settings.gameObject.SetActive(false);
-        settings.gameObject.SetActive(true);
+        Click("Close", settings);
+        FrameLoop.Run(0.5f);
+        Assert.False(settings.gameObject.activeSelf);
+        Click("SettingsButton");
         Assert.Equal(0.35f, settings.VolumeSlider.value, 4);
         Assert.False(settings.NotificationToggle.isOn || settings.PoopToogle.isOn || settings.CatPin.isOn);
         Assert.Empty(FrameLoop.Errors);
@@ -141,14 +142,17 @@ public class SystemsTests
     }
 
     [Fact]
-    public void Screenshots_CaptureFlashAndShare_ItemMementoAndGoldPayCoins()
+    public void Screenshots_CaptureFlashAndShare_TheLootsShareOncePaysCoins()
     {
         TestScene.Start(TestScene.FinishTutorials);
         FrameLoop.Run(1f);
         GameObject popUp = All<ShareTimer>().First().transform.parent.gameObject;
-        BFDManager.instance.bfdItem.Show(eTheftTypes.GenericItem, 0, 0, 0);
-        Click("Share", BFDManager.instance.bfdItem);
+        BFD_Item loot = BFDManager.instance.bfdItem;
+        loot.Show(eTheftTypes.GenericItem, 0, 0, 0);
+        Click("Share", loot);
         Assert.True(popUp.activeSelf);
+        // The pop-up offers the share that fits the loot.
+        Assert.False(popUp.transform.Find("Shares/ShareMemento").gameObject.activeSelf || popUp.transform.Find("Shares/ShareGold").gameObject.activeSelf);
         FrameLoop.Step();
         Image flash = FlashEffect.instance.GetComponent<Image>();
 
@@ -168,14 +172,25 @@ public class SystemsTests
         int paid = Inventory.GetCoinCount() - coins;
         Assert.InRange(paid, 10, 29);
 
+        // Shared once: the share buttons take no more taps; the pop-up still closes.
+        Click("ShareItem");
+        FrameLoop.Run(3f);
+        Assert.Equal(coins + paid, Inventory.GetCoinCount());
+        Click("Close", popUp.transform);
+        FrameLoop.Run(0.5f);
+        Assert.False(popUp.activeSelf);
+
+        // The next loot's pop-up is ready to share again: a memento piece shares the memento's area.
+        loot.Show(eTheftTypes.Memento, 0, 0, 0);
+        Click("Share", loot);
         Click("ShareMemento");
         FrameLoop.Run(3f);
         Assert.Equal(400, NPBinding.Sharing.LastImage.height);
-        Click("ShareGold");
-        FrameLoop.Run(3f);
-        Assert.InRange(Inventory.GetCoinCount() - coins - paid, 20, 58);
+        Assert.InRange(Inventory.GetCoinCount() - coins - paid, 10, 29);
 
         // The whole room: 1024 wide, as high as the room's bounds give; no coins.
+        loot.Show(eTheftTypes.Gold, 0, 0, 0);
+        Click("Share", loot);
         coins = Inventory.GetCoinCount();
         Click("ShareRoom");
         FrameLoop.Run(0.2f);

@@ -6,6 +6,9 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
 
+    /// <summary>Stands in for the engine's one-argument action (a control's value-changed listener).</summary>
+    public delegate void UnityAction<T0>(T0 arg0);
+
     [Serializable]
     public class UnityEvent
     {
@@ -28,6 +31,28 @@ namespace UnityEngine.Events
             for (int i = 0; i < calls.Length; i++)
             {
                 calls[i]();
+            }
+        }
+    }
+
+    /// <summary>Stands in for the engine's one-argument event (a control's value change, an event trigger's
+    /// callback): listeners are kept and invoked for real.</summary>
+    [Serializable]
+    public class UnityEvent<T0>
+    {
+        private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+
+        public void AddListener(UnityAction<T0> call)
+        {
+            listeners.Add(call);
+        }
+
+        public void Invoke(T0 arg0)
+        {
+            UnityAction<T0>[] calls = listeners.ToArray();
+            for (int i = 0; i < calls.Length; i++)
+            {
+                calls[i](arg0);
             }
         }
     }
