@@ -18,6 +18,8 @@ public static partial class MainScene
     static GameObject Managers;
     static GenericConfirmation Confirmation;
     static MenuToggler Menu;
+    /// <summary>The gem dog's manager; the Shop part wires the tap on the dog.</summary>
+    static GemDogManager DogManager;
     static TabSelector MenuTabs;
 
     static void BuildCore()
@@ -47,8 +49,8 @@ public static partial class MainScene
         Add<ScreenTaker>("ScreenTaker", Managers);
         Add<TimerManager>("TimerManager", Managers);
         Add<KleptoNodeManager>("KleptoNodeManager", Managers);
-        GemDogManager gemDog = Add<GemDogManager>("GemDogManager", Managers);
-        gemDog.GemDog = Obj("GemDog", gemDog.gameObject, false);
+        DogManager = Add<GemDogManager>("GemDogManager", Managers);
+        DogManager.GemDog = Obj("GemDog", DogManager.gameObject, false);
         Add<HyperStoreManager>("HyperStoreManager", Managers);
         Add<HyperAds>("HyperAds", Managers);
         Add<CloudSaveManager>("CloudSaveManager", Managers);

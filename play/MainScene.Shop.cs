@@ -1,6 +1,7 @@
 using HyperStore;
 using TMPro;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using UnityEngine.UI;
 
 public static partial class MainScene
@@ -11,7 +12,7 @@ public static partial class MainScene
     static BoutiqueWindow Boutique;
     /// <summary>The special deals page of the store window.</summary>
     static GemDogSpecialDeals SpecialDeals;
-    /// <summary>The deal notice of the upper bar, inactive until DealNotification.EnableDeal.</summary>
+    /// <summary>The deal notice of the upper bar, inactive until the special-deal badge brings it.</summary>
     static DealNotification DealNotice;
     /// <summary>The store button of the upper bar (also MiniGameUI.currency, off while a mini-game plays).</summary>
     static AnimatedButton StoreButton;
@@ -40,8 +41,10 @@ public static partial class MainScene
         DealNotice.timer = Add<UITimer>("Timer", DealNotice.gameObject);
         DealNotice.timer.label = Label("Time", DealNotice.timer.gameObject);
         ButtonObj("Open", DealNotice.gameObject, Canvas.EnableStore);
+        Canvas.DealNotice = DealNotice;
 
         BuildStoreWindow();
+        BuildGemDogWindow();
         BuildBoutique();
     }
 
@@ -60,7 +63,7 @@ public static partial class MainScene
         AddPopUp(store);
         ButtonObj("Close", store, PopUps.Back);
 
-        // Three pages side by side: daily reward and exchange, gem and coin packs, special deals.
+        // Three pages side by side: exchange, gem and coin packs, special deals.
         GameObject content = Obj("Content", Obj("Viewport", store));
         GameObject[] pages = new GameObject[3];
         for (int i = 0; i < pages.Length; i++)
@@ -72,23 +75,10 @@ public static partial class MainScene
             pages[i] = page.gameObject;
         }
 
-        SellSlot daily = ShopSellSlot("DailyReward", pages[0], eCurrencyType.gem, eCurrencyType.free, 0);
-        daily.dailyRewardTitle = Obj("DailyRewardTitle", daily.gameObject);
-        daily.allDailyRewards = new DailyRewardDay[7];
-        for (int i = 0; i < daily.allDailyRewards.Length; i++)
-        {
-            DailyRewardDay day = Add<DailyRewardDay>("Day_" + i, daily.gameObject);
-            day.backTop = Add<Image>("BackTop", day.gameObject);
-            day.backBottom = Add<Image>("BackBottom", day.gameObject);
-            day.frontBottom = Add<Image>("FrontBottom", day.gameObject);
-            day.mainSprite = Add<Image>("Reward", day.gameObject);
-            day.greenColors = new Color[] { ShopGreen, ShopGreen * 0.7f };
-            day.purpleColors = new Color[] { ShopGemColor, ShopGemColor * 0.7f };
-            daily.allDailyRewards[i] = day;
-        }
         ShopSellSlot("Exchange", pages[0], eCurrencyType.gem, eCurrencyType.coin, 100).LocalID = 1;
 
-        // Real-money packs: products 0-3 give gems, 4-7 coins; the tap goes to the billing plug-in.
+        // Real-money packs: products 0-3 give gems, 4-7 coins; the tap goes to the billing plug-in, a paid answer to
+        // the pack's StoreButtonUI.
         int[] packValues = { 10, 25, 60, 150, 500, 1500, 4000, 10000 };
         for (int i = 0; i < packValues.Length; i++)
         {
@@ -104,6 +94,7 @@ public static partial class MainScene
             reward.type = type;
             reward.PurchaseValue = packValues[i];
             pack.GetComponent<Button>().onClick.AddListener(product.BuyProductID);
+            HyperStoreManager.successCall += delegate (Product paid) { if (paid.id == product.productID) reward.CalLReward(); };
         }
 
         // Special deals: one of three cards shows each week; a bought card hides for good.
@@ -123,6 +114,42 @@ public static partial class MainScene
             buy.onClick.AddListener(delegate { SpecialDeals.TryPurchaseDeal(product); });
             dealUI.specialDeals[i] = card;
             SpecialDeals.DogDeals[i] = product;
+        }
+    }
+
+    /// <summary>The gem dog's window, opened by a tap on the dog: the daily gem reward.</summary>
+    static void BuildGemDogWindow()
+    {
+        AnimalEventUI animals = Add<AnimalEventUI>("AnimalEventUI", UI);
+        GemDogUI window = Add<GemDogUI>("GemDogWindow", animals.gameObject, false);
+        window.gameObject.AddComponent<Image>();
+        animals.GemDogWindow = window;
+        AddPopUp(window.gameObject);
+        ButtonObj("Close", window.gameObject, PopUps.Back);
+
+        GameObject dog = DogManager.GemDog;
+        dog.AddComponent<SpriteRenderer>();
+        dog.AddComponent<BoxCollider2D>();
+        dog.AddComponent<Animator>();
+        dog.AddComponent<OnTapTurnOnOff>().TapEvent.AddListener(animals.EnableGemDogWindow);
+
+        window.SaleProduct = new GemDogSaleProducts();
+        window.SaleProduct.CostType = eCurrencyType.free;
+        window.SaleProduct.ProductType = eCurrencyType.gem;
+        SellSlot daily = ShopSellSlot("DailyReward", window.gameObject, eCurrencyType.gem, eCurrencyType.free, 0);
+        window.DailySlot = daily;
+        daily.dailyRewardTitle = Obj("DailyRewardTitle", daily.gameObject);
+        daily.allDailyRewards = new DailyRewardDay[7];
+        for (int i = 0; i < daily.allDailyRewards.Length; i++)
+        {
+            DailyRewardDay day = Add<DailyRewardDay>("Day_" + i, daily.gameObject);
+            day.backTop = Add<Image>("BackTop", day.gameObject);
+            day.backBottom = Add<Image>("BackBottom", day.gameObject);
+            day.frontBottom = Add<Image>("FrontBottom", day.gameObject);
+            day.mainSprite = Add<Image>("Reward", day.gameObject);
+            day.greenColors = new Color[] { ShopGreen, ShopGreen * 0.7f };
+            day.purpleColors = new Color[] { ShopGemColor, ShopGemColor * 0.7f };
+            daily.allDailyRewards[i] = day;
         }
     }
 

@@ -31,6 +31,10 @@ public class CanvasManager : MonoBehaviour
     public GameObject RoomPuzzleWindow;
     public GameObject SpecialDealBadge;
     /// <summary>
+    /// The upper bar's deal notice; it comes with the special-deal badge.
+    /// </summary>
+    public DealNotification DealNotice;
+    /// <summary>
     /// Indexed by eAlertType.
     /// </summary>
     public GameObject[] Alerts;
@@ -108,9 +112,24 @@ public class CanvasManager : MonoBehaviour
         UpperGroup.SetActive(true);
     }
 
+    /// <summary>
+    /// The badge follows the saved key ShowSpecialDealNotificationBadge: SpecialDealUI raises it at a
+    /// weekly rollover and clears it once the player has seen the special deals.
+    /// </summary>
+    private void Update()
+    {
+        bool badge = PlayerPrefs.GetInt("ShowSpecialDealNotificationBadge") == 1;
+        if (badge && !SpecialDealBadge.activeSelf)
+            SetSpecialDealBadgeActive();
+        else if (!badge && SpecialDealBadge.activeSelf)
+            SpecialDealBadge.SetActive(false);
+    }
+
     public void SetSpecialDealBadgeActive()
     {
+        PlayerPrefs.SetInt("ShowSpecialDealNotificationBadge", 1);
         SpecialDealBadge.SetActive(true);
+        DealNotice.EnableDeal();
     }
 
     public void ActivateAlert(int alert)

@@ -71,6 +71,11 @@ public class SpecialDealUI : MonoBehaviour
     {        
         SetDeal();
     }
+    void OnDisable()
+    {
+        // The special deals have been seen: CanvasManager takes their badge off.
+        PlayerPrefs.SetInt("ShowSpecialDealNotificationBadge", 0);
+    }
     private void FixedUpdate()
     {
         if (TimeLeftLabel.gameObject.activeInHierarchy)

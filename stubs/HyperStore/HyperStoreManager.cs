@@ -1,4 +1,5 @@
-// Stands in for the store plug-in's manager (plain stand-in for billing): every purchase answers unpaid, the club subscription is off.
+// Stands in for the store plug-in's manager (plain stand-in for billing): every purchase answers unpaid unless a test
+// has called PayNextPurchaseForTest; the club subscription is off.
 using System;
 using UnityEngine;
 using UnityEngine.Purchasing;
@@ -38,10 +39,13 @@ namespace HyperStore
             return false;
         }
 
-        /// <summary>A test's own call: the purchase of this product succeeds.</summary>
-        public static void CompletePurchaseForTest(Product product) // stand-in only
+        /// <summary>Whether the next purchase answers paid; only PayNextPurchaseForTest sets it.</summary>
+        internal static bool payNext; // stand-in only
+
+        /// <summary>A test's own call, made before the purchase: the next purchase answers paid.</summary>
+        public static void PayNextPurchaseForTest() // stand-in only
         {
-            if (successCall != null) successCall(product);
+            payNext = true;
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using HyperStore;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Purchasing;
+using UnityEngine.EventSystems;
 using Xunit;
 
 /// <summary>Boutique (job 8), currency and shop (job 9), special deals (job 10).</summary>
@@ -77,7 +77,7 @@ public class ShopTests
     }
 
     [Fact]
-    public void Currency_LabelsFollow_DailyGemRewardAndCoinExchange()
+    public void Currency_LabelsFollow_CoinExchange()
     {
         StartReturning(250, 0);
         Assert.Equal("250", Text(Upper, "coinLabel"));
@@ -90,31 +90,82 @@ public class ShopTests
 
         TestScene.Press(Upper, "StoreButton");
         Assert.True(Store.activeSelf);
-        SellSlot daily = Slot("DailyReward");
-        Assert.Equal("1", daily.ProductLabel.text);
-        TestScene.Press(Store, "DailyReward");
-        FrameLoop.Run(2f);
-        Assert.Equal(1, Inventory.GetGemCount());
-        Assert.Equal(1, PlayerPrefs.GetInt("TotalDailyRewards"));
-        Assert.Equal("CheckMark", daily.allDailyRewards[0].mainSprite.sprite.name);
-
         TestScene.Press(Store, "Exchange");
         FrameLoop.Run(2f);
         Assert.Equal(1150, Inventory.GetCoinCount());
+        Assert.Equal(1, Inventory.GetGemCount());
+        Assert.Equal("1", Text(Upper, "gemLabel"));
+        Assert.Equal(1, PlayerPrefs.GetInt("gems"));
+        Assert.Empty(FrameLoop.Errors);
+    }
+
+    /// <summary>A returning player in the lobby, where item 49 has brought the gem dog.</summary>
+    static void StartInLobby(Action more = null)
+    {
+        StartReturning(0, 0, delegate
+        {
+            PlayerPrefs.SetInt("LastRoom", 2);
+            PlayerPrefs.SetInt("Room_2", 1);
+            PlayerPrefs.SetInt("Room_49Item_2", 1); // item 49 of room 2
+            if (more != null) more();
+        });
+    }
+
+    static GameObject TapGemDog()
+    {
+        GemDogManager.instance.GemDog.GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(EventSystem.current));
+        return AnimalEventUI.instance.GemDogWindow.gameObject;
+    }
+
+    [Fact]
+    public void GemDog_DailyReward_OncePerVisit_AgainAtTheNextVisit()
+    {
+        StartInLobby();
+        Assert.True(GemDogManager.instance.GemDog.activeSelf);
+        GameObject window = TapGemDog();
+        Assert.True(window.activeSelf);
+        Assert.DoesNotContain(Store.GetComponentsInChildren<SellSlot>(true), s => s.costType == eCurrencyType.free);
+        TestScene.Press(window, "DailyReward");
+        FrameLoop.Run(2f);
+        Assert.Equal(1, Inventory.GetGemCount());
+        Assert.Equal(1, PlayerPrefs.GetInt("TotalDailyRewards"));
+
+        // The dog leaves until the next day; meanwhile the slot refuses a second claim.
+        Assert.False(GemDogManager.instance.GemDog.activeSelf);
+        Assert.InRange(GemDogManager.TriggerTime, DateTime.Now.AddHours(23.9), DateTime.Now.AddDays(1));
+        Assert.Equal(GemDogManager.TriggerTime, DateEvents.GetDate("GEMDOG_TriggerTime"));
+        TestScene.Press(window, "DailyReward");
+        FrameLoop.Run(2f);
+        Assert.Equal(1, Inventory.GetGemCount());
+        Assert.Equal(1, PlayerPrefs.GetInt("TotalDailyRewards"));
+
+        // A launch the same day: the dog is still away.
+        DateTime back = GemDogManager.TriggerTime;
+        StartInLobby(delegate { DateEvents.UpdateDatePair("GEMDOG_TriggerTime", back); });
+        Assert.False(GemDogManager.instance.GemDog.activeSelf);
+
+        // A launch once the visit is due: the dog is back with the second day's reward (2 gems).
+        StartInLobby(delegate
+        {
+            PlayerPrefs.SetInt("TotalDailyRewards", 1);
+            DateEvents.UpdateDatePair("GEMDOG_TriggerTime", DateTime.Now.AddSeconds(-1));
+        });
+        window = TapGemDog();
+        Assert.Equal("2", Text(window, "ProductLabel"));
+        TestScene.Press(window, "DailyReward");
+        FrameLoop.Run(2f);
         Assert.Equal(2, Inventory.GetGemCount());
-        Assert.Equal("2", Text(Upper, "gemLabel"));
-        Assert.Equal(2, PlayerPrefs.GetInt("gems"));
+        Assert.False(GemDogManager.instance.GemDog.activeSelf);
         Assert.Empty(FrameLoop.Errors);
     }
 
     [Fact]
-    public void SpecialDeals_WeeklyCard_TimerAndBadge_UnpaidPurchase()
+    public void SpecialDeals_WeeklyCard_Timer_UnpaidPurchase()
     {
         StartReturning(0, 5);
         TestScene.Press(Upper, "StoreButton");
         FrameLoop.Run(0.1f);
         SpecialDealUI deals = Store.GetComponentInChildren<SpecialDealUI>();
-        Assert.Equal(1, PlayerPrefs.GetInt("ShowSpecialDealNotificationBadge"));
         DateTime next = DateEvents.GetDate("GEMDOG_DealTime");
         Assert.Equal(DayOfWeek.Sunday, next.DayOfWeek);
         Assert.True(next > DateTime.Now);
@@ -122,25 +173,67 @@ public class ShopTests
         Assert.False(deals.specialDeals[1].activeSelf);
         Assert.StartsWith(LanguageWizard.GetGameText(Google2u.Game.rowIds.General_DealEnds), deals.TimeLeftLabel.text);
 
-        // Billing answers unpaid: no gems, the card stays; a success arriving later pays nothing either.
+        // Billing answers unpaid: no gems, the card stays.
         TestScene.Press(deals.specialDeals[0], "Buy");
-        HyperStoreManager.CompletePurchaseForTest(new Product("gemdog_deal_90"));
         FrameLoop.Run(2f);
         Assert.Equal(5, Inventory.GetGemCount());
         Assert.True(deals.specialDeals[0].transform.Find("Buy").gameObject.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("GemDogDeals_0"));
+        Assert.Empty(FrameLoop.Errors);
+    }
 
-        // The deal notice counts a day down and closes when its time is up.
-        DealNotification notice = Upper.GetComponentInChildren<DealNotification>(true);
-        notice.EnableDeal();
-        FrameLoop.Step();
+    [Fact]
+    public void SpecialDealBadgeAndNotice_FollowTheKey()
+    {
+        StartReturning(0, 0, delegate { PlayerPrefs.SetInt("ShowSpecialDealNotificationBadge", 1); });
+        GameObject badge = CanvasManager.instance.SpecialDealBadge;
+        DealNotification notice = CanvasManager.instance.DealNotice;
+        Assert.True(badge.activeSelf);
         Assert.True(notice.gameObject.activeSelf);
         Assert.StartsWith("23:59:", notice.timer.label.text);
-        DateEvents.UpdateDatePair("DEALNOTIF", DateTime.Now.AddSeconds(-1));
-        notice.EnableDeal();
-        FrameLoop.Step();
-        Assert.False(notice.gameObject.activeSelf);
-        Assert.Equal("00:00:00", notice.timer.label.text);
+
+        // Once the special deals have been seen, the key and the badge are cleared; the notice counts its day.
+        TestScene.Press(Upper, "StoreButton");
+        FrameLoop.Run(0.1f);
+        TestScene.Press(Store, "Close");
+        FrameLoop.Run(0.5f);
+        Assert.False(Store.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("ShowSpecialDealNotificationBadge"));
+        Assert.False(badge.activeSelf);
+        Assert.True(notice.gameObject.activeSelf);
+
+        // A later badge finds the notice's day over: the notice closes.
+        StartReturning(0, 0, delegate
+        {
+            PlayerPrefs.SetInt("ShowSpecialDealNotificationBadge", 1);
+            DateEvents.UpdateDatePair("DEALNOTIF", DateTime.Now.AddSeconds(-1));
+        });
+        Assert.True(CanvasManager.instance.SpecialDealBadge.activeSelf);
+        Assert.False(CanvasManager.instance.DealNotice.gameObject.activeSelf);
+        Assert.Equal("00:00:00", CanvasManager.instance.DealNotice.timer.label.text);
+        Assert.Empty(FrameLoop.Errors);
+    }
+
+    [Fact]
+    public void PaidPurchase_GivesThePackAndTheDeal()
+    {
+        StartReturning(0, 5);
+        TestScene.Press(Upper, "StoreButton");
+        HyperStoreManager.PayNextPurchaseForTest();
+        TestScene.Press(Store, "Pack_4");
+        SpecialDealUI deals = Store.GetComponentInChildren<SpecialDealUI>();
+        HyperStoreManager.PayNextPurchaseForTest();
+        TestScene.Press(deals.specialDeals[0], "Buy");
+        FrameLoop.Run(2f);
+        Assert.Equal(500, Inventory.GetCoinCount());
+        Assert.Equal(95, Inventory.GetGemCount());
+        Assert.False(deals.specialDeals[0].transform.Find("Buy").gameObject.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("GemDogDeals_0"));
+
+        // The next purchase answers unpaid again.
+        TestScene.Press(Store, "Pack_0");
+        FrameLoop.Run(2f);
+        Assert.Equal(95, Inventory.GetGemCount());
         Assert.Empty(FrameLoop.Errors);
     }
 
