@@ -138,7 +138,8 @@ public static partial class MainScene
 
         PopUps.rateMe = Obj("RateMe", UI, false);
         Label("Text", PopUps.rateMe, "Rate us");
-        ButtonObj("Close", PopUps.rateMe, PopUps.CloseRateMe);
+        ButtonObj("Rate", PopUps.rateMe, PopUps.RateNow);
+        ButtonObj("Later", PopUps.rateMe, PopUps.RateLater);
         PopUps.cloudSaveCompare = Obj("CloudSaveCompare", UI, false);
 
         // Fonts: blank placeholders are named after their path; the material packs are data assets.

@@ -254,6 +254,22 @@ public class PopUpManager : MonoBehaviour
         CountPopUpsOpen();
     }
 
+    /// <summary>
+    /// The rate-me answers read by CatTravelController: rating stops the window for good, later
+    /// waits three days.
+    /// </summary>
+    public void RateNow()
+    {
+        PlayerPrefs.SetInt("Rated", 1);
+        CloseRateMe();
+    }
+
+    public void RateLater()
+    {
+        DateEvents.UpdateDatePair("NextRateMoment", System.DateTime.Now.AddDays(3));
+        CloseRateMe();
+    }
+
     public void HideAll(bool Raycasterenabled = true)
     {
         backRaycaster.raycastTarget = Raycasterenabled;

@@ -132,18 +132,57 @@ public class CoreTests
         Assert.False(FrameLoop.QuitCalled);
     }
 
+    /// <summary>The player sends the cat of that id through its portal.</summary>
+    static void SendCat(int id)
+    {
+        Kitty kitty = SceneCatController.instance.SkinPerSceneCat[id];
+        kitty.OnPointerClick(new PointerEventData(null));
+        TestScene.Press(kitty.CatOptionCanvas.gameObject, "PortalButton");
+        FrameLoop.Run(1.5f);
+    }
+
     [Fact]
-    public void RateMeAndConfirmationAnswerYesOrNo()
+    public void RateMeOpensPastTwentySixTripsUntilAnsweredLaterOrRated()
+    {
+        TestScene.Start(delegate
+        {
+            ReturningPlayer(1);
+            PlayerPrefs.SetInt("TravelTimes", 26);
+            PlayerPrefs.SetInt("MultiCat_Tutorial", 1);
+            for (int i = 0; i < 3; i++)
+            {
+                PlayerPrefs.SetInt("Cat_" + i, 1);
+                PlayerPrefs.SetInt("CatRoom_" + i, 2);
+                PlayerPrefs.SetInt("CatPlace_" + i, i);
+                for (int j = 0; j < MementoManager.MementoLimit; j++) // whole mementos: each trip brings an item or gold
+                    PlayerPrefs.SetInt("Cat_" + i + "Mementos_" + j, 1);
+            }
+        });
+        FrameLoop.Run(2f);
+        GameObject rateMe = PopUpManager.instance.rateMe;
+
+        SendCat(0);
+        Assert.True(rateMe.activeSelf);
+        TestScene.Click(rateMe, "Later");
+        Assert.False(rateMe.activeSelf);
+        Assert.InRange(DateEvents.GetDate("NextRateMoment"), DateTime.Now.AddDays(3).AddMinutes(-1), DateTime.Now.AddDays(3));
+        SendCat(1);
+        Assert.False(rateMe.activeSelf);
+
+        DateEvents.UpdateDatePair("NextRateMoment", DateTime.Now.AddMinutes(-1)); // three days later
+        SendCat(2);
+        Assert.True(rateMe.activeSelf);
+        TestScene.Click(rateMe, "Rate");
+        Assert.False(rateMe.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("Rated"));
+        Assert.Empty(FrameLoop.Errors);
+    }
+
+    [Fact]
+    public void ConfirmationAnswersYesOrNo()
     {
         TestScene.Start(() => ReturningPlayer(1));
         PopUpManager popUps = PopUpManager.instance;
-        popUps.OpenRateMe();
-        Assert.True(popUps.rateMe.activeSelf);
-        Assert.True(popUps.timerParent.GetBool("PopUp"));
-        TestScene.Click(popUps.rateMe, "Close");
-        Assert.False(popUps.rateMe.activeSelf);
-        Assert.False(popUps.timerParent.GetBool("PopUp"));
-
         GenericConfirmation confirmation = CanvasManager.instance.confirmation;
         string answer = null;
         confirmation.Ask("Sure?", () => answer = "yes", () => answer = "no");
