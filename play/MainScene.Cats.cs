@@ -55,6 +55,7 @@ public static partial class MainScene
         item.Icon = Add<Image>("Icon", item.gameObject);
         item.MementoSprite = Resources.Load<Sprite>("UI/MementoPiece");
         item.GoldSprite = Resources.Load<Sprite>("UI/Gold");
+        item.Memento = MementoDrawer(item.gameObject, false);
         item.Audio = BfdAudio(item.gameObject);
         ButtonObj("Close", item.gameObject, item.Close);
         // The share pop-up (Systems part) holds a share per loot type (BFDTakeScreenshotAndShare.rewardType).
@@ -76,18 +77,10 @@ public static partial class MainScene
         timerManager.timerSlots = TravelSlots;
         timerManager.ScrollingSprites = new Sprite[] { Resources.Load<Sprite>("UI/TravelBg_0"), Resources.Load<Sprite>("UI/TravelBg_1") };
 
-        // The memento window: the cat's picture under one cover per piece.
+        // The memento window: the cat's picture under one cover per piece; closing it unloads the picture.
         GameObject mementoWindow = Obj("MementoWindow", UI, false);
-        MementoPuzzleDrawer drawer = Add<MementoPuzzleDrawer>("Drawer", mementoWindow);
-        drawer.MementoNode = Obj("MementoNode", drawer.gameObject).AddComponent<RectTransform>();
-        drawer.Pieces = new System.Collections.Generic.List<MementoPuzzlePiece>();
-        for (int i = 0; i < MementoManager.MementoLimit; i++)
-        {
-            MementoPuzzlePiece piece = Add<MementoPuzzlePiece>("Cover_" + i, drawer.gameObject);
-            piece.gameObject.AddComponent<Image>();
-            drawer.Pieces.Add(piece);
-        }
-        ButtonObj("Close", mementoWindow, PopUps.Back);
+        MementoPuzzleDrawer drawer = MementoDrawer(mementoWindow, true);
+        ButtonObj("Close", mementoWindow, PopUps.Back).onClick.AddListener(drawer.DestroyMemento);
         AddPopUp(mementoWindow);
         // The album (the item log) opens a cat's memento; closing the memento goes back to the album.
         PopUps.popUpsBackToAlbum = new GameObject[] { mementoWindow };
@@ -105,6 +98,21 @@ public static partial class MainScene
             memento.AddComponent<Image>().sprite = Resources.Load<Sprite>("Mementos/" + name);
             Resources.Register("Prefabs/Mementos/" + name, memento);
         }
+    }
+
+    /// <summary>A cat's memento picture under one cover per piece.</summary>
+    static MementoPuzzleDrawer MementoDrawer(GameObject parent, bool active)
+    {
+        MementoPuzzleDrawer drawer = Add<MementoPuzzleDrawer>("Drawer", parent, active);
+        drawer.MementoNode = Obj("MementoNode", drawer.gameObject).AddComponent<RectTransform>();
+        drawer.Pieces = new System.Collections.Generic.List<MementoPuzzlePiece>();
+        for (int i = 0; i < MementoManager.MementoLimit; i++)
+        {
+            MementoPuzzlePiece piece = Add<MementoPuzzlePiece>("Cover_" + i, drawer.gameObject);
+            piece.gameObject.AddComponent<Image>();
+            drawer.Pieces.Add(piece);
+        }
+        return drawer;
     }
 
     /// <summary>The cat of the rooms: body, wear, portal and its menu (CatMenuOptionsUI).</summary>

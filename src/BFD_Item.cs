@@ -7,7 +7,8 @@ using UnityEngine.UI;
 /// The reveal of what a cat brought back from a trip: an item, a memento piece or gold. It plays
 /// for ShowSeconds with its music (the background music is muted meanwhile), raising BFDHalfCall
 /// halfway and BFDEnded at the end, both with the loot id; a new item of the current room then
-/// appears in the room. Close ends it early.
+/// appears in the room. A memento piece shows the cat's memento, the new piece's cover fading away;
+/// the picture is unloaded on close. Close ends it early.
 /// </summary>
 public class BFD_Item : MonoBehaviour
 {
@@ -17,6 +18,7 @@ public class BFD_Item : MonoBehaviour
     public Image Icon;
     public Sprite MementoSprite;
     public Sprite GoldSprite;
+    public MementoPuzzleDrawer Memento;
     public BFD_Audio Audio;
     public float ShowSeconds = 3f;
 
@@ -36,6 +38,12 @@ public class BFD_Item : MonoBehaviour
         else
             Icon.sprite = GoldSprite;
         gameObject.SetActive(true);
+        Memento.gameObject.SetActive(type == eTheftTypes.Memento);
+        if (type == eTheftTypes.Memento)
+        {
+            Memento.UpdatePuzzle(catId);
+            Memento.DisableAnimation(id, Color.white);
+        }
         Audio.PlayAudio(eSoundClips.Pop_Open);
         StartCoroutine(Play());
     }
@@ -53,6 +61,8 @@ public class BFD_Item : MonoBehaviour
     {
         Audio.CloseBFD();
         gameObject.SetActive(false);
+        if (lootType == eTheftTypes.Memento)
+            Memento.DestroyMemento();
         if (lootType == eTheftTypes.GenericItem && RoomController.CurrentRoom != null && lootRoom == RoomController.CurrentRoomID)
             RoomController.CurrentRoom.UpdateItem(lootId);
         PopUpManager.instance.CountPopUpsOpen();

@@ -12,6 +12,7 @@ public class MementoPuzzlePiece : MonoBehaviour
 
     public void FadeOut(Color shine)
     {
+        gameObject.SetActive(true);
         StartCoroutine(Fade(shine));
     }
 

@@ -154,10 +154,18 @@ public class CatsTests
         Assert.True(MementoManager.IsMementoUnlocked(0, 5));
         Assert.Equal(2, MementoManager.GetUnlockedMementoCount(0));
         Assert.Equal(0, MementoManager.GetUnlockedMementoCount(1));
-        FrameLoop.Run(3.5f);
+        // The reveal shows the cat's memento: the new piece's cover fades away, the picture goes when it closes.
+        MementoPuzzleDrawer shown = BFDManager.instance.bfdItem.Memento;
+        Assert.Equal("Memento_000(Clone)", shown.SpawnedMemento.name);
+        Assert.True(shown.Pieces[5].gameObject.activeSelf && shown.Pieces[0].gameObject.activeSelf);
+        Assert.False(shown.Pieces[2].gameObject.activeSelf);
+        FrameLoop.Run(0.6f);
+        Assert.False(shown.Pieces[5].gameObject.activeSelf);
+        FrameLoop.Run(3f);
+        Assert.True(shown.SpawnedMemento == null);
 
         // The album (the item log) opens a cat's memento.
-        MementoPuzzleDrawer drawer = MainScene.UI.GetComponentInChildren<MementoPuzzleDrawer>(true);
+        MementoPuzzleDrawer drawer = MainScene.UI.transform.Find("MementoWindow/Drawer").GetComponent<MementoPuzzleDrawer>();
         PopUpManager.instance.OpenPopUp(MainScene.ItemLog);
         TestScene.Press(MainScene.ItemLog, "Memento_0");
         Assert.Equal("Memento_000(Clone)", drawer.SpawnedMemento.name);
@@ -169,14 +177,15 @@ public class CatsTests
         TestScene.Press(MainScene.ItemLog, "Memento_1");
         Assert.Equal("Memento_001(Clone)", drawer.SpawnedMemento.name);
         Assert.All(drawer.Pieces, p => Assert.True(p.gameObject.activeSelf));
-        // Closing the memento goes back to the album.
+        // Closing the memento unloads its picture and goes back to the album.
         PopUpManager.instance.CloseAll();
         FrameLoop.Run(0.3f);
         PopUpManager.instance.OpenPopUp(drawer.transform.parent.gameObject);
-        PopUpManager.instance.Back();
+        TestScene.Press(drawer.transform.parent.gameObject, "Close");
         FrameLoop.Run(0.3f);
         Assert.False(drawer.transform.parent.gameObject.activeSelf);
         Assert.True(MainScene.ItemLog.activeSelf);
+        Assert.True(drawer.SpawnedMemento == null);
         Assert.Empty(FrameLoop.Errors);
     }
 
