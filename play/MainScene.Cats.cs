@@ -171,13 +171,15 @@ public static partial class MainScene
     }
 
     /// <summary>The body parts a cat is drawn with (their sprites come from the cat's skin).</summary>
-    static void CatBody(GameObject cat)
+    static SpriteRenderer[] CatBody(GameObject cat)
     {
         string[] parts = { "body", "legs", "tail", "head", "ears", "eyes", "mouth" };
+        SpriteRenderer[] body = new SpriteRenderer[parts.Length];
         for (int i = 0; i < parts.Length; i++)
         {
-            Add<SpriteRenderer>(parts[i], cat);
+            body[i] = Add<SpriteRenderer>(parts[i], cat);
         }
+        return body;
     }
 
     /// <summary>One renderer per wear slot (Kitty and BFDKitty have the same six lists).</summary>
@@ -213,7 +215,7 @@ public static partial class MainScene
         RawImageScroller scroller = background.gameObject.AddComponent<RawImageScroller>();
         scroller.source = background;
         BFDKitty cat = Add<BFDKitty>("Cat", go, false);
-        CatBody(cat.gameObject);
+        cat.catRenderers.AddRange(CatBody(cat.gameObject));
         FillWear(cat);
         BellUI bell = ButtonObj("Bell", go).gameObject.AddComponent<BellUI>();
         bell.label = Label("Price", bell.gameObject);

@@ -9,8 +9,6 @@ public static partial class MainScene
     public static int BubblesRoom = 4;
     /// <summary>The item log window (ItemLogWindow), inactive until opened.</summary>
     public static GameObject ItemLog;
-    /// <summary>The action puzzle prefab: a room puzzle that no room's slot in RoomPuzzleUI.Puzzles holds.</summary>
-    public static RoomPuzzle_Action ActionPuzzle;
 
     static void BuildRooms()
     {
@@ -363,21 +361,20 @@ public static partial class MainScene
         {
             RoomsShed(), RoomsGarden(), RoomsLobby(), RoomsKitchen(), RoomsBathroom(), RoomsPuzzle05()
         };
-        ActionPuzzle = RoomsActionPuzzle();
         Canvas.RoomPuzzleWindow = window;
         // The shed's room puzzle is the safe's code (OpenCanvas.OpenSafeBox).
         Canvas.SafeWindow = window;
         AddPopUp(window);
     }
 
-    /// <summary>Pearls (inactive images) that show the code entered.</summary>
-    static Image[] RoomsPearls(GameObject puzzle, int count)
+    /// <summary>Pearls (inactive images, unless asked active) that show the code entered.</summary>
+    static Image[] RoomsPearls(GameObject puzzle, int count, bool active = false)
     {
         GameObject row = Obj("Pearls", puzzle);
         Image[] pearls = new Image[count];
         for (int i = 0; i < count; i++)
         {
-            pearls[i] = Add<Image>("Pearl_" + i, row, false);
+            pearls[i] = Add<Image>("Pearl_" + i, row, active);
         }
         return pearls;
     }
@@ -524,25 +521,12 @@ public static partial class MainScene
             buttons[i].image.color = colors[i];
         }
         int[] password = { 2, 4, 1, 3, 2 };
-        Image[] feedback = RoomsPearls(go, password.Length);
+        Image[] feedback = RoomsPearls(go, password.Length, true);
         SetField(puzzle, "password", password);
         SetField(puzzle, "initColor", Color.white);
         SetField(puzzle, "wrongColor", Color.red);
         SetField(puzzle, "feedbackImages", feedback);
         SetField(puzzle, "playButtons", buttons);
-        return puzzle;
-    }
-
-    static RoomPuzzle_Action RoomsActionPuzzle()
-    {
-        GameObject go = GameObject.CreatePrefab("RoomPuzzle_Action");
-        RoomPuzzle_Action puzzle = go.AddComponent<RoomPuzzle_Action>();
-        RoomsCodeButtons(go, 4, 0, puzzle.EnterInput);
-        Image[] pearls = RoomsPearls(go, 6);
-        puzzle.Pearls = pearls;
-        puzzle.ResetColor = Color.white;
-        puzzle.IdleColor = Color.gray;
-        puzzle.CorrectColors = Color.green;
         return puzzle;
     }
 }

@@ -189,6 +189,7 @@ public static partial class MainScene
         // The cat being dressed.
         GameObject cat = Obj("Cat", window);
         b.catObj = cat.AddComponent<BFDKitty>();
+        b.catObj.catRenderers.AddRange(CatBody(cat));
         FillWear(b.catObj);
 
         // One tab per wearable type; its icon takes the chosen piece off.

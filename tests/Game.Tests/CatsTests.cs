@@ -111,6 +111,7 @@ public class CatsTests
         Assert.Empty(SceneCatController.instance.ActiveCats);
         UISlot ui = TimerManager.instance.timerSlots[0];
         Assert.True(ui.gameObject.activeSelf);
+        Assert.Same(CatManager.GetCat(0).textureDict["body"], ui.catAnimation.transform.Find("body").GetComponent<SpriteRenderer>().sprite);
         Assert.False(TimerManager.instance.timerSlots[1].gameObject.activeSelf);
         TextMeshProUGUI timer = ui.transform.Find("Timer").GetComponent<TextMeshProUGUI>();
         Assert.Matches("^(29:5\\d|30:00)$", timer.text);

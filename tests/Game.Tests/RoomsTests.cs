@@ -129,7 +129,6 @@ public class RoomsTests
         Assert.Empty(FrameLoop.Errors);
     }
 
-    /// <summary>Room 6 stands for the action puzzle, played in the shed.</summary>
     [Theory]
     [InlineData(0, true)]
     [InlineData(0, false)]
@@ -143,11 +142,9 @@ public class RoomsTests
     [InlineData(4, false)]
     [InlineData(5, true)]
     [InlineData(5, false)]
-    [InlineData(6, true)]
-    [InlineData(6, false)]
     public void RoomPuzzles_RightCodePlaysTheRoomsSceneAndAWrongOneResets(int puzzleId, bool right)
     {
-        int room = puzzleId == 6 ? 0 : puzzleId;
+        int room = puzzleId;
         TestScene.Start(() =>
         {
             Returning(room);
@@ -155,7 +152,6 @@ public class RoomsTests
             PlayerPrefs.SetInt("SafeBoxTutorialScene", 1);
         });
         GameObject window = MainScene.Canvas.RoomPuzzleWindow;
-        if (puzzleId == 6) window.GetComponent<RoomPuzzleUI>().Puzzles[0] = MainScene.ActionPuzzle;
         // The shed's puzzle is its safe; the other rooms' puzzles open from their puzzle object.
         if (room == 0) TestScene.Click(RoomController.CurrentRoom.gameObject, "Items/Item_22");
         else RoomController.CurrentRoom.transform.Find("PuzzleTap").GetComponent<OnTapTurnOnOff>().OnPointerClick(new PointerEventData(null));
@@ -205,8 +201,10 @@ public class RoomsTests
         }
         else
         {
-            // The puzzle is ready for a new try: code entries and placed pieces are cleared.
-            Assert.All(puzzle.GetComponentsInChildren<Image>().Where(i => i.name.StartsWith("Pearl")), p => Assert.False(p.gameObject.activeSelf || p.color == Color.red));
+            // The puzzle is ready for a new try: code entries and placed pieces are cleared (room 5's tune
+            // feedback stays in view, back to white).
+            Assert.All(puzzle.GetComponentsInChildren<Image>(true).Where(i => i.name.StartsWith("Pearl")), p => Assert.True(puzzle is RoomPuzzle_05
+                ? p.gameObject.activeSelf && p.color == Color.white : !(p.gameObject.activeSelf || p.color == Color.red)));
             if (puzzle is RoomPuzzle_Bathroom)
                 Assert.All(((RoomPuzzle_Bathroom)puzzle).slots, s => Assert.Equal(0, s.GetID()));
         }

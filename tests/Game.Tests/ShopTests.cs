@@ -44,6 +44,7 @@ public class ShopTests
         TestScene.Press(Upper, "BoutiqueButton");
         BoutiqueWindow window = BoutiqueWindow.instance;
         Assert.True(window.gameObject.activeSelf);
+        Assert.Same(CatManager.GetCat(0).textureDict["body"], window.catObj.transform.Find("body").GetComponent<SpriteRenderer>().sprite);
 
         // Hats: the new party hat (200 coins) comes first; masks: the hero mask (8 gems) is third.
         TestScene.Press(window.gameObject, "Slot_0");
