@@ -52,7 +52,7 @@ public static partial class MainScene
         start.Mouth = Add<Image>("Mouth", start.FadeIntro.gameObject);
         start.ChatUIMainBox = MainChatBox;
 
-        // The language choice, shown over the first chat when the device's language is not one of the game's: each button sets the language, closes the pop-up and shows the chat again.
+        // The language choice, shown over the first chat when the device's language is not one of the game's: each button sets the language, closes the pop-up and starts the first chat again in that language.
         GameObject languagePopUp = Obj("LanguagePopUp", UI, false);
         Settings settings = SettingsWindow.GetComponent<Settings>();
         Button english = ButtonObj("English", languagePopUp, settings.SetEnglish);
@@ -60,7 +60,7 @@ public static partial class MainScene
         foreach (Button button in new Button[] { english, spanish })
         {
             button.onClick.AddListener(delegate { languagePopUp.SetActive(false); });
-            button.onClick.AddListener(delegate { MainChatBox.SetActive(true); });
+            button.onClick.AddListener(start.StartStep);
         }
         start.LanguagePopUp = languagePopUp;
 

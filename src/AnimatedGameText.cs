@@ -29,7 +29,7 @@ public class AnimatedGameText : MonoBehaviour
     public string PreviousText;
 
 
-    private void OnEanble()
+    private void OnEnable()
     {
         label.UpdateText(string.Empty);
         if (TriggerOnEnable)

@@ -17,12 +17,18 @@ public class ScreenTaker : MonoBehaviour
 
     public void CaptureScreen(Action<Texture2D> then, TextureFormat format)
     {
-        StartCoroutine(Capture(Screen.width, Screen.height, then, format));
+        StartCoroutine(Capture(new Rect(0, 0, Screen.width, Screen.height), then, format));
     }
 
+    /// <summary>
+    /// The area's own screen rectangle: on the screen canvas its position is in screen pixels, and
+    /// its rect is scaled by the canvas.
+    /// </summary>
     public void CaptureRect(RectTransform area, Action<Texture2D> then, TextureFormat format, Camera camera)
     {
-        StartCoroutine(Capture((int)area.rect.width, (int)area.rect.height, then, format));
+        Rect r = area.rect;
+        Vector3 scale = area.lossyScale;
+        StartCoroutine(Capture(new Rect(area.position.x + r.x * scale.x, area.position.y + r.y * scale.y, r.width * scale.x, r.height * scale.y), then, format));
     }
 
     /// <summary>
@@ -33,12 +39,12 @@ public class ScreenTaker : MonoBehaviour
         CaptureRect(area, then, format, camera);
     }
 
-    IEnumerator Capture(int width, int height, Action<Texture2D> then, TextureFormat format)
+    IEnumerator Capture(Rect area, Action<Texture2D> then, TextureFormat format)
     {
         // Pixels are read once the frame is drawn.
         yield return new WaitForEndOfFrame();
-        Texture2D texture = new Texture2D(width, height, format, false);
-        texture.ReadPixels(new Rect(0, 0, width, height), 0, 0);
+        Texture2D texture = new Texture2D((int)area.width, (int)area.height, format, false);
+        texture.ReadPixels(area, 0, 0);
         texture.Apply();
         then(texture);
     }
