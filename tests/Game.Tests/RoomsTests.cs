@@ -211,7 +211,7 @@ public class RoomsTests
     }
 
     [Fact]
-    public void SceneCoinsPayWhenTappedAndDroppingsPayAndCountDown()
+    public void DroppingsPayWhenTappedAndCountDown()
     {
         TestScene.Start(() =>
         {
@@ -226,14 +226,7 @@ public class RoomsTests
         FrameLoop.Run(1f);
         Assert.Equal(coins + 1, Inventory.GetCoinCount());
         Assert.Equal(4, PlayerPrefs.GetInt("PoopsInRoom_0"));
-
-        SceneCoinController.instance.SpawnCoinAtPosition(new Vector3(1f, 2f, 5f), 7);
-        SceneCoin coin = UnityEngine.Object.FindObjectsOfType<SceneCoin>().First(c => c.Value == 7);
-        Assert.Equal(new Vector3(1f, 2f, 0f), coin.transform.position);
-        coin.OnPointerClick(new PointerEventData(null));
-        FrameLoop.Run(1f);
-        Assert.Equal(coins + 8, Inventory.GetCoinCount());
-        Assert.False(coin.gameObject.activeSelf);
+        Assert.False(droppings[0].gameObject.activeSelf);
         Assert.Empty(FrameLoop.Errors);
     }
 

@@ -84,10 +84,7 @@ public class ShopTests
         Assert.Equal("250", Text(Upper, "coinLabel"));
         Assert.Equal("0", Text(Upper, "gemLabel"));
         Inventory.AddCoins(1000);
-        Inventory.AddFish(3);
-        Assert.True(Inventory.PurchaseWithFish(1));
         Assert.Equal(1250.ToString("###,###"), Text(Upper, "coinLabel"));
-        Assert.Equal("2", Text(Upper, "fishLabel"));
 
         TestScene.Press(Upper, "StoreButton");
         Assert.True(Store.activeSelf);

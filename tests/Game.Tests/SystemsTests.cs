@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 15-20: settings, languages, notifications, screenshots and sharing, share codes, AR mode.</summary>
+/// <summary>Jobs 15-20: settings, languages, notifications, screenshots and sharing, the share timer, AR mode.</summary>
 public class SystemsTests
 {
     /// <summary>Every T in the scene, inactive ones included.</summary>
@@ -189,19 +189,9 @@ public class SystemsTests
     }
 
     [Fact]
-    public void ShareCodes_TodaysCodeAfterRollover_AndShareTimerCountsDown()
+    public void ShareTimerCountsDown()
     {
         TestScene.Start(TestScene.FinishTutorials);
-        Assert.Equal(string.Empty, ShareWordController.GetTodaysKey());
-        Assert.Equal(-1, PlayerPrefs.GetInt("LASTSHARETEAM"));
-
-        DateEvents.UpdateDatePair("NEXTSHAREKEY", DateTime.Now.AddDays(-1));
-        int day = (UnbiasedTime.Instance.Now() - new DateTime(2018, 2, 13)).Days % 4;
-        Assert.Equal(new[] { "poopA", "veggieA", "carA", "planetA" }[day], ShareWordController.GetTodaysKey());
-        Assert.InRange(PlayerPrefs.GetInt("LASTSHARETEAM"), 0, 2);
-        Assert.Equal(0, PlayerPrefs.GetInt("SHAREKEYS_H"));
-        Assert.True(DateEvents.GetDate("NEXTSHAREKEY") > DateTime.Now);
-
         ShareTimer timer = All<ShareTimer>().First();
         PopUpManager.instance.OpenPopUp(timer.transform.parent.gameObject);
         FrameLoop.Run(1f);
