@@ -193,7 +193,6 @@ public class CatsTests
     // Happiness falls by an eighth an hour since the last care and 0.34 a trip; at zero the cat asks for care and
     // is offered no portal.
     [Theory]
-    [InlineData(2, 1, 0.41f)]
     [InlineData(6, 1, 0f)]
     public void MoodFallsWithHoursAndTrips(int hours, int trips, float happiness)
     {

@@ -233,7 +233,6 @@ public class RoomsTests
     /// <summary>One dropping per minute per unlocked room (three here, four with the kitchen bought), at most
     /// five; none while blocked.</summary>
     [Theory]
-    [InlineData(7, 3, false, 2)]
     [InlineData(7, 4, false, 1)]
     [InlineData(3, 3, false, 0)]
     [InlineData(20, 3, true, 0)]

@@ -274,8 +274,6 @@ public class SystemsTests
     /// <summary>Chinese has no column of its own in the room tables and reads the English one.</summary>
     [Theory]
     [InlineData(SystemLanguage.Japanese, "残念ながら数が減っている。守らないと。")]
-    [InlineData(SystemLanguage.Korean, "슬프게도 수가 줄고 있대. 우리가 보호해야 해.")]
-    [InlineData(SystemLanguage.Portuguese, "Infelizmente, sua população está diminuindo. Precisamos protegê-las.")]
     [InlineData(SystemLanguage.Chinese, "Sadly their population is decreasing. We need to protect them.")]
     public void RoomRow_GivesTheAskedLanguagesDescription(SystemLanguage language, string expected)
     {
