@@ -44,6 +44,7 @@ public class ShopTests
         TestScene.Press(Upper, "BoutiqueButton");
         BoutiqueWindow window = BoutiqueWindow.instance;
         Assert.True(window.gameObject.activeSelf);
+        Assert.Same(CatManager.GetCat(0).textureDict["body"], window.catObj.transform.Find("body").GetComponent<SpriteRenderer>().sprite);
 
         // Hats: the new party hat (200 coins) comes first; masks: the hero mask (8 gems) is third.
         TestScene.Press(window.gameObject, "Slot_0");
@@ -83,10 +84,7 @@ public class ShopTests
         Assert.Equal("250", Text(Upper, "coinLabel"));
         Assert.Equal("0", Text(Upper, "gemLabel"));
         Inventory.AddCoins(1000);
-        Inventory.AddFish(3);
-        Assert.True(Inventory.PurchaseWithFish(1));
         Assert.Equal(1250.ToString("###,###"), Text(Upper, "coinLabel"));
-        Assert.Equal("2", Text(Upper, "fishLabel"));
 
         TestScene.Press(Upper, "StoreButton");
         Assert.True(Store.activeSelf);

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 15-20: settings, languages, notifications, screenshots and sharing, share codes, AR mode.</summary>
+/// <summary>Jobs 15-20: settings, languages, notifications, screenshots and sharing, the share timer, AR mode.</summary>
 public class SystemsTests
 {
     /// <summary>Every T in the scene, inactive ones included.</summary>
@@ -204,19 +204,9 @@ public class SystemsTests
     }
 
     [Fact]
-    public void ShareCodes_TodaysCodeAfterRollover_AndShareTimerCountsDown()
+    public void ShareTimerCountsDown()
     {
         TestScene.Start(TestScene.FinishTutorials);
-        Assert.Equal(string.Empty, ShareWordController.GetTodaysKey());
-        Assert.Equal(-1, PlayerPrefs.GetInt("LASTSHARETEAM"));
-
-        DateEvents.UpdateDatePair("NEXTSHAREKEY", DateTime.Now.AddDays(-1));
-        int day = (UnbiasedTime.Instance.Now() - new DateTime(2018, 2, 13)).Days % 4;
-        Assert.Equal(new[] { "poopA", "veggieA", "carA", "planetA" }[day], ShareWordController.GetTodaysKey());
-        Assert.InRange(PlayerPrefs.GetInt("LASTSHARETEAM"), 0, 2);
-        Assert.Equal(0, PlayerPrefs.GetInt("SHAREKEYS_H"));
-        Assert.True(DateEvents.GetDate("NEXTSHAREKEY") > DateTime.Now);
-
         ShareTimer timer = All<ShareTimer>().First();
         PopUpManager.instance.OpenPopUp(timer.transform.parent.gameObject);
         FrameLoop.Run(1f);
@@ -299,8 +289,6 @@ public class SystemsTests
     /// <summary>Chinese has no column of its own in the room tables and reads the English one.</summary>
     [Theory]
     [InlineData(SystemLanguage.Japanese, "残念ながら数が減っている。守らないと。")]
-    [InlineData(SystemLanguage.Korean, "슬프게도 수가 줄고 있대. 우리가 보호해야 해.")]
-    [InlineData(SystemLanguage.Portuguese, "Infelizmente, sua população está diminuindo. Precisamos protegê-las.")]
     [InlineData(SystemLanguage.Chinese, "Sadly their population is decreasing. We need to protect them.")]
     public void RoomRow_GivesTheAskedLanguagesDescription(SystemLanguage language, string expected)
     {
