@@ -17,6 +17,7 @@ namespace UnityEngine.EventSystems
 
     public class EventTrigger : MonoBehaviour
     {
+        /// <summary>Stands in for the engine's trigger event.</summary>
         [Serializable]
         public class TriggerEvent : UnityEvent<BaseEventData>
         {
@@ -33,6 +34,7 @@ namespace UnityEngine.EventSystems
         /// <summary>Stands in for the engine: the entries the scene wires.</summary>
         public List<Entry> triggers = new List<Entry>();
 
+        /// <summary>Stand in for the engine's handlers: each calls the entries of its event type.</summary>
         public virtual void OnBeginDrag(PointerEventData eventData)
         {
             Execute(EventTriggerType.BeginDrag, eventData);

@@ -6,6 +6,7 @@ namespace UnityEngine.UI
 {
     public class Slider : Selectable
     {
+        /// <summary>Stands in for the engine's slider event.</summary>
         [Serializable]
         public class SliderEvent : UnityEvent<float>
         {

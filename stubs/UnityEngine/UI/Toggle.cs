@@ -8,6 +8,7 @@ namespace UnityEngine.UI
 {
     public class Toggle : Selectable, IPointerClickHandler
     {
+        /// <summary>Stands in for the engine's toggle event.</summary>
         [Serializable]
         public class ToggleEvent : UnityEvent<bool>
         {
