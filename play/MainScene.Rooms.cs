@@ -154,8 +154,7 @@ public static partial class MainScene
 
     static RoomPuzzleAction RoomsPuzzleAction(int id, GameObject room)
     {
-        // Room 1's scene never switches its own object on (its Trigger only focuses the camera), so it stays active.
-        GameObject go = Obj("RoomPuzzleAction_Room" + id, room, id == 1);
+        GameObject go = Obj("RoomPuzzleAction_Room" + id, room, false);
         RoomPuzzleAction action;
         GameObject controller = Obj("Controller", go, id == 1);
         controller.AddComponent<SpriteRenderer>();

@@ -898,9 +898,8 @@ public class BoutiqueWindow : MonoBehaviour
     private void SetCircles()
     {
         // Each page holds 12 items, so loops is the index of the last page needed. For example, 25
-        // shop items give 25 / 12 = 2, so circles 0, 1 and 2 show. With exactly 12 items it is 1,
-        // which shows a second circle even though everything fits on one page.
-        int loops = isShop ? shopBoutiqueObjects.Count / 12 : ownBoutiqueObjects.Count / 12;
+        // shop items give 24 / 12 = 2, so circles 0, 1 and 2 show, and exactly 12 items give 0.
+        int loops = isShop ? (shopBoutiqueObjects.Count - 1) / 12 : (ownBoutiqueObjects.Count - 1) / 12;
         for (int i = 0; i < PageCircles.Length; i++)
         {
             // Circles past the last needed page are hidden. PageCircles must have enough entries

@@ -33,6 +33,13 @@ public class CurrencyUI : MonoBehaviour {
         Inventory.FishCountChanged += UpdateFish;
     }
 
+    void OnDestroy()
+    {
+        Inventory.CoinCountChanged -= UpdateCoins;
+        Inventory.GemCountChanged -= UpdateGems;
+        Inventory.FishCountChanged -= UpdateFish;
+    }
+
     IEnumerator Start()
     {
         // Waits one frame. Then the coin label is refreshed through the event by adding zero

@@ -26,8 +26,9 @@ public class FullRoomScreenshot : MonoBehaviour {
 
         cameraForFullRoomStuff.gameObject.SetActive(true);
 
-        // Reads the camera's target texture in the same call, so that camera needs a
-        // targetTexture.
+        // Renders the camera into its target texture and reads it in the same call, so that
+        // camera needs a targetTexture.
+        cameraForFullRoomStuff.Render();
         ImageTaken(toTexture2D(cameraForFullRoomStuff.targetTexture));
     }
 

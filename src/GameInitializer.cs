@@ -45,9 +45,9 @@ public class GameInitializer : MonoBehaviour
 				DateEvents.UpdateDatePair("FirstLogin", UnbiasedTime.Instance.Now());
 			}
 			totalDaysInApp = (UnbiasedTime.Instance.Now() - DateEvents.GetDate("FirstLogin")).Days;
-			// DaysReturn holds the highest day already reported, so each day from 1 to 6 sends its
-			// analytics event at most once.
-			if (totalDaysInApp > PlayerPrefs.GetInt("DaysReturn") && totalDaysInApp < 7)
+			// DaysReturn holds the highest day already reported (none yet is -1), so each day from 0
+			// to 6 sends its analytics event at most once.
+			if (totalDaysInApp > PlayerPrefs.GetInt("DaysReturn", -1) && totalDaysInApp < 7)
 			{
 				if (totalDaysInApp == 0)
 				{

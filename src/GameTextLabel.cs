@@ -18,6 +18,11 @@ public class GameTextLabel : MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        LanguageWizard.LanguageChanged -= UpdateText;
+    }
+
     private void OnEnable()
     {
         // Marks the label dirty so it rebuilds its mesh when re-enabled.

@@ -37,11 +37,13 @@ public class GemDogSpecialDeals : MonoBehaviour
     }
 
     /// <summary>
-    /// Handlers are added per attempt and removed on success or failure, so each purchase fires its
-    /// reward once.
+    /// Handlers are added per attempt, at most once, and removed on success or failure, so each
+    /// purchase fires its reward once.
     /// </summary>
     public void TryPurchaseDeal(StoreProduct IapButton)
     {
+        HyperStoreManager.successCall -= SpecialDealSuccess;
+        HyperStoreManager.failCall -= SpecialDealFailed;
         HyperStoreManager.successCall += SpecialDealSuccess;
         HyperStoreManager.failCall += SpecialDealFailed;
         IapButton.BuyProductID();

@@ -39,10 +39,10 @@ public class GenericConfirmation : MonoBehaviour
     }
     public void Negate()
     {
-        // Here the callback runs first and the panel is hidden afterwards.
+        // As in Confirm, the panel is hidden first, so the callback can open a new prompt.
+        confirmation.SetActive(false);
         if (NegateCall!=null)
             NegateCall();
-        confirmation.SetActive(false);
     }
 
 }

@@ -48,7 +48,7 @@ public class ItemLogPage : MonoBehaviour
     private int _CurrentPage;
     /// <summary>
     /// Wraps the value: at or past PageLimit it goes to 0, and below 0 it goes to the last page.
-    /// When PageLimit is 0, a negative value stores -1.
+    /// When PageLimit is 0, every value stores 0.
     /// </summary>
     public int CurrentPage
     {
@@ -64,7 +64,7 @@ public class ItemLogPage : MonoBehaviour
             }
             else if (value < 0)
             {
-                _CurrentPage = PageLimit - 1;
+                _CurrentPage = Mathf.Max(PageLimit - 1, 0);
             }
             else
             {

@@ -153,6 +153,12 @@ public class ItemLogWindow : MonoBehaviour {
         NewRoomSelected(RoomController.CurrentRoomID);
     }
 
+    void OnDestroy()
+    {
+        ItemManager.ItemUnlocked -= OrderItems;
+        ItemLogPage.PageChanged -= UpdatePageCounter;
+    }
+
     void CleanPageCounters()
     {
         for (int i = 0; i < PageCircles.Length; i++)

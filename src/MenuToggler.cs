@@ -24,7 +24,7 @@ public class MenuToggler : MonoBehaviour {
         ChildMenu.SetActive(true);
 
         if (AlertTweenBounce != null)
-            AlertTweenBounce.enabled = true;
+            AlertTweenBounce.enabled = false;
     }
 
     public void HideMenu() {

@@ -95,7 +95,7 @@ public class MiniGameController : MonoBehaviour
         {
             if (CatInteractionUI.lastKitty != null) CatInteractionUI.lastKitty.UnselectCat();
 
-            Destroy(CurrentMiniGame);
+            if (CurrentMiniGame != null) Destroy(CurrentMiniGame.gameObject);
             CurrentMiniGame = Instantiate(Resources.Load<MiniGame>(PrefabPaths[(int)type]));
         }
 

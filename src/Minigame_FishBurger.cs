@@ -77,9 +77,9 @@ public class Minigame_FishBurger : MiniGame
         nextFishTrigger = Time.time + UnityEngine.Random.Range(minTimeBetweenFishes, maxTimeBetweenFishes);
         nextFishLost = nextFishTrigger + UnityEngine.Random.Range(0.25f, 1.3f);
 
-        // Update hides the alert again on its next frame, because CanGrabFish is false just after
-        // rescheduling.
-        Alert.gameObject.SetActive(true);
+        // No fish can be grabbed just after rescheduling, so the alert is hidden until Update
+        // shows it again.
+        Alert.gameObject.SetActive(false);
     }
 
     void Update()

@@ -40,9 +40,10 @@ public class PoopSpawner : MonoBehaviour
         int rate = minsBetweenPoops * RoomController.GetUnlockedRooms().Count;
         // The time is reset only when at least one interval has passed, so partial intervals keep
         // counting.
-        if (difMinRoom > rate)
+        if (difMinRoom >= rate)
         {
-            DateEvents.UpdateDatePair("LastTimeInRoom_" + roomID, UnbiasedTime.Instance.Now());
+            // Moved on by the whole intervals only, so the leftover minutes count toward the next.
+            DateEvents.UpdateDatePair("LastTimeInRoom_" + roomID, DateEvents.GetDate("LastTimeInRoom_" + roomID).AddMinutes(difMinRoom / rate * rate));
             totalPoops += (int)difMinRoom / rate;
             // Accrual never leaves fewer than one dropping, e.g. 0 stored plus 9 minutes at rate 4
             // gives 2.

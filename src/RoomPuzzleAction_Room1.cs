@@ -8,6 +8,7 @@ public class RoomPuzzleAction_Room1 : RoomPuzzleAction {
 	/// only when the scene routine ends.
 	/// </summary>
 	public override void Trigger() {
+		base.Trigger ();
 		CanvasManager.instance.gameObject.SetActive (false);
 		CanvasManager.instance.focus.CallTarget (controller.transform, FocusFinished);
 	} 

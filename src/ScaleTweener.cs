@@ -58,7 +58,6 @@ public class ScaleTweener : MonoBehaviour
     {
         if (!gameObject.activeInHierarchy)
             return;
-        Initialized = true;
         // Each call adds another handler to closeTween, so calling it repeatedly stacks updates.
         closeTween.UpdateVector += UpdateTransform;
         closeTween.Play(this);

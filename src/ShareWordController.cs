@@ -107,7 +107,7 @@ public static class ShareWordController {
 			// A player's own team code is skipped.
 			if (i != (int)CurrentTeam)
 			{
-				if (codePacks [ShareIndex].Codes [i].Equals (Input.ToLower ())) {
+				if (codePacks [ShareIndex].Codes [i].ToLower ().Equals (Input.ToLower ())) {
 					
 					if (PlayerPrefs.GetInt ("SHAREKEYS_" + (eTeams)i) == 0)
 					{

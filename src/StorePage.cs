@@ -14,8 +14,8 @@ public class StorePage : MonoBehaviour
     {
         get
         {
-            // Integer division happens before rounding, so 35 / 9 gives 3, not 4.
-            return Mathf.CeilToInt(totalItems / totalSlots);
+            // Divided as floats before rounding up, so 35 / 9 gives 4.
+            return Mathf.CeilToInt((float)totalItems / totalSlots);
         }
     }
 

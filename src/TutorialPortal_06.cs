@@ -45,6 +45,7 @@ public class TutorialPortal_06 : TutorialStep
 
     void ClearPetHand(Kitty caller)
     {
+        SceneCatController.instance.ActiveCats[0].CatOptionCanvas.StartCatPet -= ClearPetHand;
         CanvasManager.instance.DisableHand();
         SceneCatController.instance.ActiveCats[0].Locked = false;
     }

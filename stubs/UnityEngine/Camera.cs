@@ -31,6 +31,11 @@ namespace UnityEngine
         public int pixelHeight { get { return targetTexture != null ? targetTexture.height : Screen.height; } }
         public float aspect { get { return (float)pixelWidth / pixelHeight; } }
 
+        /// <summary>Draws nothing into the target texture.</summary>
+        public void Render()
+        {
+        }
+
         public Vector3 ScreenToViewportPoint(Vector3 position)
         {
             return new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z);

@@ -69,8 +69,8 @@ public class CoreTests
     [Theory]
     [InlineData(3, 3, false)] // already reported today
     [InlineData(7, 0, false)] // past day 6
-    [InlineData(0, 0, false)] // same day as the first login
-    public void DayReturnEventFiresOncePerDayForDaysOneToSix(int days, int reported, bool fires)
+    [InlineData(0, 0, false)] // same day as the first login, already reported
+    public void DayReturnEventFiresOncePerDayUpToDaySix(int days, int reported, bool fires)
     {
         string log = StartLogged(() => { ReturningPlayer(days); PlayerPrefs.SetInt("DaysReturn", reported); });
 
@@ -196,6 +196,11 @@ public class CoreTests
         popUps.CloseAll(); // closing everything answers an open question with no
         Assert.Equal("no", answer);
         Assert.False(confirmation.gameObject.activeSelf);
+
+        // A no that asks a follow-up question leaves that question open.
+        confirmation.Ask("Sure?", null, () => confirmation.Ask("Really?", null, null));
+        TestScene.Click(confirmation.gameObject, "No");
+        Assert.True(confirmation.gameObject.activeSelf);
     }
 
     [Fact]

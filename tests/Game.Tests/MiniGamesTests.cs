@@ -200,7 +200,7 @@ public class MiniGamesTests
         OpenFromMenu(MiniGameController.eMiniGameType.sneik);
         Assert.Equal(MiniGameController.eMiniGameType.sneik, MiniGameController.CurrentMiniGame.type);
         Assert.True(MiniGameController.CurrentMiniGame.gameObject.activeInHierarchy);
-        Assert.False(catcher.gameObject.activeInHierarchy);
+        Assert.True(catcher.gameObject == null); // the catcher's object went with it
         Assert.Empty(FrameLoop.Errors);
     }
 

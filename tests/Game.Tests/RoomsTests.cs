@@ -112,6 +112,9 @@ public class RoomsTests
         TestScene.Click(MainScene.ItemLog, "RoomDropDown/Open");
         TestScene.Click(MainScene.ItemLog, "RoomDropDown/List/Room_2");
         Assert.Equal("0/50", Text(MainScene.ItemLog, "ItemCount"));
+        UnityEngine.Object.Destroy(MainScene.ItemLog);
+        FrameLoop.Step();
+        Assert.Null(ItemLogPage.PageChanged); // nothing listens for a destroyed log's pages
         Assert.Empty(FrameLoop.Errors);
     }
 
@@ -238,7 +241,7 @@ public class RoomsTests
     /// five; none while blocked.</summary>
     [Theory]
     [InlineData(7, 4, false, 1)]
-    [InlineData(3, 3, false, 0)]
+    [InlineData(2, 3, false, 0)]
     [InlineData(20, 3, true, 0)]
     public void Droppings_FollowMinutesAwayUnlessBlocked(int minutes, int rooms, bool blocked, int expected)
     {

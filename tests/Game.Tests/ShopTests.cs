@@ -94,6 +94,12 @@ public class ShopTests
         Assert.Equal(1, Inventory.GetGemCount());
         Assert.Equal("1", Text(Upper, "gemLabel"));
         Assert.Equal(1, PlayerPrefs.GetInt("gems"));
+
+        // Once destroyed, the counters stop following the inventory.
+        UnityEngine.Object.Destroy(Upper.GetComponentInChildren<CurrencyUI>().gameObject);
+        FrameLoop.Step();
+        Inventory.AddCoins(5);
+        Assert.Equal(1150.ToString("###,###"), Text(Upper, "coinLabel"));
         Assert.Empty(FrameLoop.Errors);
     }
 

@@ -68,8 +68,12 @@ public class SystemsTests
         Assert.Equal("Yes", yes.label.text);
         Assert.Equal("Relay-Bold SDF", yes.label.font.name);
         Assert.Equal("Shed", LanguageWizard.GetGameRoomName(0));
+        GameTextLabel no = All<GameTextLabel>().First(l => l.id == Google2u.Game.rowIds.General_No);
+        UnityEngine.Object.Destroy(no.gameObject);
+        FrameLoop.Step();
 
         LanguageWizard.SetLanguage(SystemLanguage.Japanese);
+        Assert.Equal("Relay-Bold SDF", no.label.font.name); // a destroyed label no longer follows
         Assert.Equal("Boku2-Bold SDF", yes.label.font.name);
         Assert.Equal("Japan_0", yes.label.fontMaterial.name);
         Assert.Equal(LanguageWizard.GetGameText(Google2u.Game.rowIds.General_Yes), yes.label.text);
@@ -101,6 +105,9 @@ public class SystemsTests
         Input.SetMouseButton(0, false);
         Assert.Equal(LanguageWizard.GetGameText(Google2u.Game.rowIds.Tutorial_Shed_1), chat.label.text);
         Assert.Equal(chat.label.text.Length, chat.label.maxVisibleCharacters);
+        chat.gameObject.SetActive(false);
+        chat.gameObject.SetActive(true);
+        Assert.Equal("", chat.label.text); // enabling the chat clears its last text
         Assert.Empty(FrameLoop.Errors);
     }
 
