@@ -356,14 +356,11 @@ public static class CatTravelController
         switch (Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Type)
         {
             case "seconds":
-                DateTime seconds = UnbiasedTime.Instance.Now();
-                return seconds.AddSeconds(Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Value);
+                return UnbiasedTime.Instance.Now().AddSeconds(Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Value);
             case "minutes":
-                DateTime minutes = UnbiasedTime.Instance.Now();
-                return minutes.AddMinutes(Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Value);
+                return UnbiasedTime.Instance.Now().AddMinutes(Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Value);
             case "hours":
-                DateTime hours = UnbiasedTime.Instance.Now();
-                return hours.AddHours(Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Value);
+                return UnbiasedTime.Instance.Now().AddHours(Google2u.CatTravelTimes.Instance.Rows[TravelCount]._Value);
             default:
                 return UnbiasedTime.Instance.Now().AddMinutes(20);
         }

@@ -24,7 +24,7 @@ public class ChangeWidthIfIphoneX : MonoBehaviour {
 
     bool isIphoneXType() {
         // Any aspect ratio of 1.9 or more counts, e.g. 2436/1125 is about 2.17.
-        if ((((float)Screen.height / (float)Screen.width)) >= 1.9f) {
+        if (((float)Screen.height / (float)Screen.width) >= 1.9f) {
             return true;
         }
         return false;

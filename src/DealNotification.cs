@@ -14,7 +14,7 @@ public class DealNotification : MonoBehaviour {
         this.gameObject.SetActive(true);
         this.timer.InjectDate(DateEvents.GetDate("DEALNOTIF"));
         // Assigned rather than added, so it replaces any earlier finish handler on the timer.
-        this.timer.TimerFinished = new System.Action(this.FinishedCall);
+        this.timer.TimerFinished = this.FinishedCall;
     }
 
     void FinishedCall() {

@@ -104,7 +104,7 @@ public class GameInitializer : MonoBehaviour
         PlayerPrefs.SetInt("Room_1", 1);
         if (randomUnlockedCat != 0)
         {
-            KittyShuffle.SetCatAtRoom((int)(CatBox.CatType.Panini), 0, 0);
+            KittyShuffle.SetCatAtRoom((int)CatBox.CatType.Panini, 0, 0);
             KittyShuffle.SetCatAtRoom(randomUnlockedCat, 1, 2);
             PlayerPrefs.SetInt("Cat_" + randomUnlockedCat, 1);
             PlayerPrefs.SetInt("CatBox_0", 1);

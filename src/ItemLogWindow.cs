@@ -133,7 +133,7 @@ public class ItemLogWindow : MonoBehaviour {
         // Selected or Disabled; every other room is Enabled.
         for (int i = 0; i < RoomController.TotalRooms; i++)
         {
-            if (_roomId != i) DropDown.SetButton(i, (LanguageWizard.GetGameRoomName(i)), i, HyperDropDown.eButtonState.Enabled);
+            if (_roomId != i) DropDown.SetButton(i, LanguageWizard.GetGameRoomName(i), i, HyperDropDown.eButtonState.Enabled);
             else if (RoomController.IsRoomUnlocked(i)) DropDown.SetButton(i, LanguageWizard.GetGameRoomName(i), i, HyperDropDown.eButtonState.Selected);
             else DropDown.SetButton(i, LanguageWizard.GetGameRoomName(i), i, HyperDropDown.eButtonState.Disabled);
         }

@@ -15,9 +15,6 @@ using TMPro;
 /// </summary>
 public class Kitty : MonoBehaviour, IPointerClickHandler
 {
-    public Kitty()
-    {
-    }
     private void Start()
     {
         // NameChanged fires for every kitty, so the handler filters by enabled state and SkinID.

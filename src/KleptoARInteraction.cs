@@ -60,8 +60,6 @@ public class KleptoARInteraction : MonoBehaviour
         {
             var touchZero = Input.GetTouch(0);
             var touchOne = Input.GetTouch(1);
-            var touchZeroPrevPos = touchZero.position - touchZero.deltaPosition;
-            var touchOnePrevPos = touchOne.position - touchOne.deltaPosition;
 
             var distance = (touchOne.position - touchZero.position).magnitude;
 

@@ -144,7 +144,7 @@ public class KleptoARManager : MonoBehaviour
         LastAnimation = Random.Range(0, CatAnimations.Length);
         CatAnimations[LastAnimation].SetActive(true);
         // Each of the two meows has an even chance.
-        SoundManager.instance.PlaySound((Random.Range(0, 100) < 50 ? eSoundClips.Meow_1 : eSoundClips.Meow_4));
+        SoundManager.instance.PlaySound(Random.Range(0, 100) < 50 ? eSoundClips.Meow_1 : eSoundClips.Meow_4);
     }
 
     public void TakeScreenShot()

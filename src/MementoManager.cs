@@ -14,7 +14,7 @@ public static class MementoManager
 
     public static bool IsMementoUnlocked(int CatId, int MementoId)
     {
-        return !(HyperSave.GetPairedIntValue(HyperSaveNames.MixedKeys.CatMemento, CatId, MementoId) == 0);
+        return HyperSave.GetPairedIntValue(HyperSaveNames.MixedKeys.CatMemento, CatId, MementoId) != 0;
     }
 
     public static void UnlockMemento(int CatId, int MementoId)

@@ -35,12 +35,12 @@ public class MiniGameUI : MonoBehaviour
         // the given value.
         if (value < instructionSprites.Length)
         {
-            instructionsIMG.sprite = instructionSprites[value];;
+            instructionsIMG.sprite = instructionSprites[value];
             SetScoreNodeImg(value);
         }
         else
         {
-            instructionsIMG.sprite = instructionSprites[0];;
+            instructionsIMG.sprite = instructionSprites[0];
             SetScoreNodeImg(0);
         }
 

@@ -40,7 +40,7 @@ public class MiniGame_CatcherPlayer : MonoBehaviour
     {
         OldTarget = 1;
         CurrentTarget = 1;
-        (transform.position) = new Vector3(Nodes[CurrentTarget].position.x, transform.position.y, transform.position.z);
+        transform.position = new Vector3(Nodes[CurrentTarget].position.x, transform.position.y, transform.position.z);
         // Clears any move left over from a coroutine that stopped when the object was disabled, so
         // swipes are accepted again.
         MoveNum = null;

@@ -77,7 +77,7 @@ public class Minigame_CatcherReward : MiniGameReward
     {
         // Once the fall ends, ellapsedTime stays put. Only the value 1000 set by Touched moves the
         // object away, and it does so once.
-        if (!(ellapsedTime < timeToReachTarget))
+        if (ellapsedTime >= timeToReachTarget)
         {
             if (ellapsedTime == 1000.0f)
             {
@@ -95,7 +95,7 @@ public class Minigame_CatcherReward : MiniGameReward
 
     public override void Touched()
     {
-        if (!(touched == null)) touched(this);
+        if (touched != null) touched(this);
         // Set after the listener runs, so the flight stops and the reward is sent far below view
         // on the next FixedUpdate.
         ellapsedTime = 1000.0f;

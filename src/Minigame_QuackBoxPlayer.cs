@@ -49,7 +49,7 @@ public class Minigame_QuackBoxPlayer : MonoBehaviour
             {
                 LeftHand.SetActive(false);
                 RightHand.SetActive(false);
-            };
+            }
         }
     }
 }

@@ -44,7 +44,7 @@ public class PoopSpawner : MonoBehaviour
         {
             // Moved on by the whole intervals only, so the leftover minutes count toward the next.
             DateEvents.UpdateDatePair("LastTimeInRoom_" + roomID, DateEvents.GetDate("LastTimeInRoom_" + roomID).AddMinutes(difMinRoom / rate * rate));
-            totalPoops += (int)difMinRoom / rate;
+            totalPoops += difMinRoom / rate;
             // Accrual never leaves fewer than one dropping, e.g. 0 stored plus 9 minutes at rate 4
             // gives 2.
             totalPoops = Mathf.Clamp(totalPoops, 1, maxPoops);

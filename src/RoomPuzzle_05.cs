@@ -42,7 +42,7 @@ public class RoomPuzzle_05 : RoomPuzzle
         // A wrong tap does not stop input early; the full sequence is always entered first.
         if (password[counter] == code)
         {
-            accerts++;;
+            accerts++;
         }
 
         // Button codes start at 1, so code n takes the colour of playButtons[n-1].

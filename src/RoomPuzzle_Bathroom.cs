@@ -46,12 +46,12 @@ public class RoomPuzzle_Bathroom : RoomPuzzle
 
     public void EnableReset()
 	{
-        Cross.gameObject.SetActive(true);
+        Cross.SetActive(true);
 	}
 
     public void ResetCodes()
 	{
-        Cross.gameObject.SetActive(false);
+        Cross.SetActive(false);
         for (int i = 0; i < slots.Length; i++)
         {
             // Slot references are dropped first. ResetPosition then makes every piece draggable

@@ -69,14 +69,14 @@ public class RoomSelectorUI : MonoBehaviour
     {
         ForcePage(page);
         UpdatePage(page);
-        secretBadgeSprite.gameObject.SetActive(true);
+        secretBadgeSprite.SetActive(true);
         secretBadgeSprite.GetComponent<Animator>().Play("BFD_BadgeTriggered");
     }
     public void TotalItemsBFD(int page)
     {
         ForcePage(page);
         UpdatePage(page);
-        itemsBadge.gameObject.SetActive(true);
+        itemsBadge.SetActive(true);
         itemsBadge.GetComponent<Animator>().Play("BFD_BadgeTriggered");
     }
     public void NewSecretGemBFD(int page,int gem)
@@ -345,7 +345,7 @@ public class RoomSelectorUI : MonoBehaviour
             if (!this.IsLoadingRoom)
             {
                 IsLoadingRoom = true;
-                CanvasManager.instance.gameObject.transform.gameObject.SetActive(true);
+                CanvasManager.instance.gameObject.SetActive(true);
                 CanvasManager.instance.CallCanvasLoadRoom(LevelPage.mainPage, this.DisableSelectorOnLoad);
             }
         }

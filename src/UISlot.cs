@@ -148,13 +148,13 @@ public class UISlot : MonoBehaviour {
             // flip to once.
             timeToReturn = HyperSave.GetFixedFloat(HyperSaveNames.FixedFloatKeys.CatSlotTotalSeconds_, ID) / 2f;
             PortraitImage.transform.localScale = Vector3.one;
-            BgScroll.GetComponent<RawImageScroller>().speed = Vector3.right * 0.1f;
+            BgScroll.speed = Vector3.right * 0.1f;
             comingBack = false;
         } else if (!comingBack && LinkedCatSlot.GetTimeLeftInt() < timeToReturn) {
 
             comingBack = true;
             PortraitImage.transform.localScale = new Vector3(-1, 1, 1);
-            BgScroll.GetComponent<RawImageScroller>().speed = Vector3.left * 0.1f;
+            BgScroll.speed = Vector3.left * 0.1f;
         }
 
         catAnimation.gameObject.SetActive(false);
@@ -166,7 +166,7 @@ public class UISlot : MonoBehaviour {
             BellObject.EnableBell(true);
         }
 
-        Alert.gameObject.SetActive(false);
+        Alert.SetActive(false);
 
         BgScroll.enabled = true;
         PortraitImage.enabled = true;
@@ -227,7 +227,7 @@ public class UISlot : MonoBehaviour {
         PortraitImage.enabled = false;
         BgScroll.enabled = false;
 
-        Alert.gameObject.SetActive(false);
+        Alert.SetActive(false);
 
         BellObject.EnableBell(false);
         ADBellUI.SetActive(false);
@@ -262,7 +262,7 @@ public class UISlot : MonoBehaviour {
 
     private void DrawLockedSlot() {
         TimerLabel.text = "Locked";
-        Alert.gameObject.SetActive(false);
+        Alert.SetActive(false);
     }
 
 

@@ -128,7 +128,7 @@ namespace Google2u
 			IGoogle2uRow outRow = null; 
 			try
 			{
-				outRow = Rows[((int)in_RowID)];
+				outRow = Rows[(int)in_RowID];
 			}
 			catch (KeyNotFoundException ex)
 			{
@@ -145,7 +145,7 @@ namespace Google2u
 			CatsRow outRow = null; 
 			try
 			{
-				outRow = Rows[((int)in_RowID)];
+				outRow = Rows[(int)in_RowID];
 			}
 			catch (KeyNotFoundException ex)
 			{
@@ -162,7 +162,7 @@ namespace Google2u
 			CatsRow outRow = null; 
 			try
 			{
-				outRow = Rows[((int)Enum.Parse(typeof(rowIds),in_RowString))];
+				outRow = Rows[(int)Enum.Parse(typeof(rowIds),in_RowString)];
 			}
 			catch (ArgumentException)
 			{

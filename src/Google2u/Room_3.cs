@@ -1904,7 +1904,7 @@ namespace Google2u
             {
                 // A null name, an unknown name, or a number past the last row all throw exceptions
                 // derived from ArgumentException. The handler below catches every one of them.
-                toRet = (IGoogle2uRow) Rows[(int) System.Enum.Parse(typeof(rowIds), in_RowString)];
+                toRet = Rows[(int) System.Enum.Parse(typeof(rowIds), in_RowString)];
             }
             catch (System.ArgumentException)
             {
