@@ -65,7 +65,7 @@ public static class CatTravelController
             {
                 return 3;
             }
-            return 4;
+            return MaxRewardLevel;
         }
     }
     public static int TravelCount
@@ -159,7 +159,7 @@ public static class CatTravelController
             // An unset STREAK_TYPE reads as 0. The count is checked before this trip is added, so
             // it passes the limit only after several repeats of the same type. With a limit of 5,
             // the count reaches 6 after seven in a row.
-            if(PlayerPrefs.GetInt("STREAK_TYPE") == 0)
+            if(PlayerPrefs.GetInt("STREAK_TYPE") == (int)eTheftTypes.GenericItem)
             {
                 if(PlayerPrefs.GetInt("STREAK_COUNT") > IteamStreakLimit[RewardLevel])
                 {
@@ -181,7 +181,7 @@ public static class CatTravelController
         }
         else if(type == eTheftTypes.Gold)
         {
-            if(PlayerPrefs.GetInt("STREAK_TYPE") == 2)
+            if(PlayerPrefs.GetInt("STREAK_TYPE") == (int)eTheftTypes.Gold)
             {
                 if(PlayerPrefs.GetInt("STREAK_COUNT") > GoldStreakLimit[RewardLevel])
                 {

@@ -69,7 +69,7 @@ public class GameInitializer : MonoBehaviour
 		}
 		else if (!TutorialStep.IsThirdTutorialFinsihed)
 		{
-			KittyShuffle.SetCatAtRoom(0, 2, 0); //default
+			KittyShuffle.SetCatAtRoom((int)CatBox.CatType.Panini, 2, 0); //default
 			// The loop starts at index 1, skipping the first cat in game order, which is placed at
 			// slot 0 above.
 			for (int i = 1; i < CatManager.catIDsGameOrder.Length; i++)

@@ -130,7 +130,7 @@ public class Kitty : MonoBehaviour, IPointerClickHandler
 				ChatUI.instance.DisableChat(eGameChats.main);
 			});
 
-			CanvasManager.instance.ActivateAlert(6);
+			CanvasManager.instance.ActivateAlert((int)eAlertType.multiCat);
 			
 			return;
 		}

@@ -30,9 +30,7 @@ public static class MementoManager
     {
         List<int> mementoList = new List<int>();
 
-        // Scans a fixed 15 rather than MementoLimit, so changing the limit alone leaves this range
-        // unchanged.
-        for (int i = 0; i < 15; i++)
+        for (int i = 0; i < MementoLimit; i++)
         {
             if (!IsMementoUnlocked(CatId, i))
             {

@@ -160,7 +160,7 @@ public class NotificationController : MonoBehaviour {
             }
             else if (Input.GetKeyDown(KeyCode.P))
             {
-                CanvasManager.instance.ActivateAlert(6);
+                CanvasManager.instance.ActivateAlert((int)eAlertType.multiCat);
             }
         }
     }

@@ -257,7 +257,7 @@ public class TutorialStep_Garden : TutorialStep
 		CameraDrag.Locked = true;
 		CatInteractionUI.lastKitty = SceneCatController.instance.SkinPerSceneCat[UnlockedID];
 		CatInteractionUI.lastKitty.IA.StopMovement();
-		PlayerPrefs.SetInt("MOOD_"+ CatInteractionUI.lastKitty.SkinID, 1);
+		PlayerPrefs.SetInt("MOOD_"+ CatInteractionUI.lastKitty.SkinID, (int)eCatInteraction.Feed);
 		CatInteractionUI.lastKitty.IA.standingAction = KActions.hungry;
 		CatInteractionUI.lastKitty.RunStandAnimation();
 		CatInteractionUI.lastKitty.IA.PlayAction(KActions.hungry, true);

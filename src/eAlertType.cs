@@ -1,6 +1,5 @@
 /// <summary>
-/// Alert badges on the canvas, by index into CanvasManager.Alerts. The multi-cat tutorial and the
-/// debug shortcut pass 6 as a number.
+/// Alert badges on the canvas, by index into CanvasManager.Alerts.
 /// </summary>
 public enum eAlertType
 {
