@@ -233,12 +233,12 @@ public class BFDTakeScreenshotAndShare : MonoBehaviour
         {
             // AddSingleCoin adds 1 for each of the 5 coins, and the end callback adds coinReward -
             // 5, so the total is coinReward: 20 = 5 + 15. The 5 here and the 5 in
-            // TriggerCoinsToGemsReward must change together.
-            ParticleManager.instance.SpawnBunch(5, transform.position, ParticleManager.instance.ParticleSprites[0], ParticleManager.eParticleTarget.coins, .1f, TriggerCoinsToGemsReward, AddSingleCoin);
+            // TriggerCoinsReward must change together.
+            ParticleManager.instance.SpawnBunch(5, transform.position, ParticleManager.instance.ParticleSprites[0], ParticleManager.eParticleTarget.coins, .1f, TriggerCoinsReward, AddSingleCoin);
         }
     }
 
-    void TriggerCoinsToGemsReward()
+    void TriggerCoinsReward()
     {
         Inventory.AddCoins(coinReward-5);
     }

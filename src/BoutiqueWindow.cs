@@ -186,7 +186,7 @@ public class BoutiqueWindow : MonoBehaviour
     /// <summary>
     /// The index of the actual cat that will have their clothes changed
     /// </summary>
-    private static int catID;
+    private static int catIndex;
     /// <summary>
     /// Is the player in shop=True or own=False mode?
     /// </summary>
@@ -374,8 +374,8 @@ public class BoutiqueWindow : MonoBehaviour
     /// </summary>
     private void SetCat()
     {
-        catObj.FillData(CatManager.GetCat(CatManager.UnlockedCats[catID]));
-        catName.UpdateText(LanguageWizard.GetCatName(CatManager.UnlockedCats[catID]), 7);
+        catObj.FillData(CatManager.GetCat(CatManager.UnlockedCats[catIndex]));
+        catName.UpdateText(LanguageWizard.GetCatName(CatManager.UnlockedCats[catIndex]), 7);
 
         // The preview is stripped before DressForShop puts back either the pending shop choices or
         // this cat's stored outfit.
@@ -393,15 +393,15 @@ public class BoutiqueWindow : MonoBehaviour
     /// </summary>   
     public void SetCat(int value)
     {
-        // catID is an index into UnlockedCats, not the cat's own id. If the saved cat isn't
+        // catIndex is an index into UnlockedCats, not the cat's own id. If the saved cat isn't
         // unlocked, it falls back to the first unlocked cat.
         if (CatManager.UnlockedCats.Contains(value))
         {
-            catID = CatManager.UnlockedCats.IndexOf(value);
+            catIndex = CatManager.UnlockedCats.IndexOf(value);
         }
         else
         {
-            catID = 0;
+            catIndex = 0;
         }
         SetCat();
     }
@@ -412,7 +412,7 @@ public class BoutiqueWindow : MonoBehaviour
     public void NextCat()
     {
         // This wraps forward: with 3 unlocked cats, index 2 goes to 0.
-        catID = (catID + 1) % CatManager.UnlockedCats.Count;
+        catIndex = (catIndex + 1) % CatManager.UnlockedCats.Count;
 
         SetCat();
     }
@@ -424,7 +424,7 @@ public class BoutiqueWindow : MonoBehaviour
     {
         // The Count is added before subtracting, so the value never goes negative. With 3 cats,
         // index 0 gives (3 + 0 - 1) % 3 = 2.
-        catID = (CatManager.UnlockedCats.Count + catID - 1) % CatManager.UnlockedCats.Count;
+        catIndex = (CatManager.UnlockedCats.Count + catIndex - 1) % CatManager.UnlockedCats.Count;
 
         SetCat();
     }
@@ -570,19 +570,19 @@ public class BoutiqueWindow : MonoBehaviour
     /// <summary>
     /// The amount of gold and gems that the player should add to pay
     /// </summary>
-    private void AddPrice(BoutiqueSObject bSlot)
+    private void AddPrice(BoutiqueSObject wearable)
     {
         // Only locked items add to the cost, so an outfit made entirely of owned items costs 0 and
         // shows the Ready button. An item whose currency is neither gem nor coin adds nothing.
-        if (bSlot != null && !BoutiqueManager.IsWereableUnlocked(bSlot))
+        if (wearable != null && !BoutiqueManager.IsWereableUnlocked(wearable))
         {
-            if (bSlot.currency == eCurrencyType.gem)
+            if (wearable.currency == eCurrencyType.gem)
             {
-                premiumCost += bSlot.price;
+                premiumCost += wearable.price;
             }
-            else if (bSlot.currency == eCurrencyType.coin)
+            else if (wearable.currency == eCurrencyType.coin)
             {
-                goldCost += bSlot.price;
+                goldCost += wearable.price;
             }
         }
     } 
@@ -592,34 +592,34 @@ public class BoutiqueWindow : MonoBehaviour
     /// <summary>
     /// Get the wereable of the current object selected
     /// </summary>
-    private void Equip(BoutiqueSObject bSlot, eBoutiqueTypes bType)
+    private void Equip(BoutiqueSObject wearable, eBoutiqueTypes bType)
     {
-        if (bSlot != null)
+        if (wearable != null)
         {
             // Only unlocked items are written to the cat. A locked preview item is skipped, so the
             // cat keeps whatever it wore in that slot before.
-            if (BoutiqueManager.IsWereableUnlocked(bSlot))
+            if (BoutiqueManager.IsWereableUnlocked(wearable))
             {          
-                BoutiqueManager.SetCatWear(bSlot.type, CatManager.UnlockedCats[catID], BoutiqueID(bSlot));
+                BoutiqueManager.SetCatWear(wearable.type, CatManager.UnlockedCats[catIndex], BoutiqueID(wearable));
             }
         }
         else
         {
             // A null selection clears that slot for the cat, with -1 meaning no item. This is why
             // bType is passed separately: a null item has no type to read.
-            BoutiqueManager.SetCatWear(bType, CatManager.UnlockedCats[catID], -1);
+            BoutiqueManager.SetCatWear(bType, CatManager.UnlockedCats[catIndex], -1);
         }
     }
 
     /// <summary>
     /// Buy and equip the clothes
     /// </summary>   
-    private void BuyAndEquip(BoutiqueSObject bSlot)
+    private void BuyAndEquip(BoutiqueSObject wearable)
     {
-        if (bSlot != null && !BoutiqueManager.IsWereableUnlocked(bSlot))
+        if (wearable != null && !BoutiqueManager.IsWereableUnlocked(wearable))
         {
-            BoutiqueManager.UnlockWereable(bSlot.type, BoutiqueID(bSlot));
-            BoutiqueManager.SetCatWear(bSlot.type, CatManager.UnlockedCats[catID], BoutiqueID(bSlot));
+            BoutiqueManager.UnlockWereable(wearable.type, BoutiqueID(wearable));
+            BoutiqueManager.SetCatWear(wearable.type, CatManager.UnlockedCats[catIndex], BoutiqueID(wearable));
         }
     }
 
@@ -743,16 +743,16 @@ public class BoutiqueWindow : MonoBehaviour
         else
         {
             dresserIcon.sprite = house;
-            // This keeps catID in range if the unlocked cat list shrank since the index was set.
+            // This keeps catIndex in range if the unlocked cat list shrank since the index was set.
             // Like NextCat, it divides by zero if no cats are unlocked.
-            catID %= CatManager.UnlockedCats.Count;
+            catIndex %= CatManager.UnlockedCats.Count;
 
             // In owned mode the selection is loaded from what the cat currently wears. An id of -1
             // or an out-of-range id gives null, so that slot shows empty.
-            selectedHat = BoutiqueByID(eBoutiqueTypes.Hat, BoutiqueManager.GetCatWear(eBoutiqueTypes.Hat, CatManager.UnlockedCats[catID]));
-            selectedFace = BoutiqueByID(eBoutiqueTypes.Mask, BoutiqueManager.GetCatWear(eBoutiqueTypes.Mask, CatManager.UnlockedCats[catID]));
-            selectedNeck = BoutiqueByID(eBoutiqueTypes.Neck, BoutiqueManager.GetCatWear(eBoutiqueTypes.Neck, CatManager.UnlockedCats[catID]));
-            selectedShoes = BoutiqueByID(eBoutiqueTypes.Shoes, BoutiqueManager.GetCatWear(eBoutiqueTypes.Shoes, CatManager.UnlockedCats[catID]));
+            selectedHat = BoutiqueByID(eBoutiqueTypes.Hat, BoutiqueManager.GetCatWear(eBoutiqueTypes.Hat, CatManager.UnlockedCats[catIndex]));
+            selectedFace = BoutiqueByID(eBoutiqueTypes.Mask, BoutiqueManager.GetCatWear(eBoutiqueTypes.Mask, CatManager.UnlockedCats[catIndex]));
+            selectedNeck = BoutiqueByID(eBoutiqueTypes.Neck, BoutiqueManager.GetCatWear(eBoutiqueTypes.Neck, CatManager.UnlockedCats[catIndex]));
+            selectedShoes = BoutiqueByID(eBoutiqueTypes.Shoes, BoutiqueManager.GetCatWear(eBoutiqueTypes.Shoes, CatManager.UnlockedCats[catIndex]));
 
             if (selectedHat != null)
             {

@@ -86,7 +86,7 @@ public static class CatManager
     /// <summary>
     /// The unlocked cats that live in the room and are not out travelling.
     /// </summary>
-    public static int GetTotalCatsInRoomTwo(int room)
+    public static int GetTotalCatsInRoom(int room)
     {
         int count = 0;
         List<int> unlocked = UnlockedCats;

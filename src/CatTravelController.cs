@@ -278,7 +278,7 @@ public static class CatTravelController
     static void ScheduleMemento(CatSlot slot, int CatID, eTheftTypes TheftType, int ItemID)
     {
         int targetRoomID = RoomController.CurrentRoomID;
-        int mementoID = MementoManager.GetRandomUnlockedMementoPiece(CatID);
+        int mementoID = MementoManager.GetRandomLockedMementoPiece(CatID);
         if (mementoID != -1 && !MementoManager.IsMementoUnlocked(CatID, mementoID))
         {
             slot.SetCatSkinID(CatID);

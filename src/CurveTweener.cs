@@ -7,7 +7,7 @@ public class CurveTweener {
     [SerializeField]
     private AnimationCurve mCurve;
 
-        public delegate void TweenEvent(float newVector);
+        public delegate void TweenEvent(float value);
         public event TweenEvent UpdateVector;
 
     private static WaitForFixedUpdate waitTime = new WaitForFixedUpdate();

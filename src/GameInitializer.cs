@@ -87,13 +87,13 @@ public class GameInitializer : MonoBehaviour
 
     void SetCheckPointGardenOne()
     {
-        int randomUnlockedCat = 0;
+        int firstUnlockedCat = 0;
         // The first unlocked cat must be read before DeleteAll erases the Cat_ keys.
         for (int i = 1; i < CatManager.catIDsGameOrder.Length; i++)
         {
             if (PlayerPrefs.HasKey("Cat_" + CatManager.catIDsGameOrder[i]))
             {
-                randomUnlockedCat = CatManager.catIDsGameOrder[i];
+                firstUnlockedCat = CatManager.catIDsGameOrder[i];
                 break;
             }
         }
@@ -102,11 +102,11 @@ public class GameInitializer : MonoBehaviour
         PlayerPrefs.DeleteAll();
         PlayerPrefs.SetInt("Room_0", 1);
         PlayerPrefs.SetInt("Room_1", 1);
-        if (randomUnlockedCat != 0)
+        if (firstUnlockedCat != 0)
         {
             KittyShuffle.SetCatAtRoom((int)CatBox.CatType.Panini, 0, 0);
-            KittyShuffle.SetCatAtRoom(randomUnlockedCat, 1, 2);
-            PlayerPrefs.SetInt("Cat_" + randomUnlockedCat, 1);
+            KittyShuffle.SetCatAtRoom(firstUnlockedCat, 1, 2);
+            PlayerPrefs.SetInt("Cat_" + firstUnlockedCat, 1);
             PlayerPrefs.SetInt("CatBox_0", 1);
         }
         string[] keys = new string[] { "Room_0Item_0", "Room_1Item_0", "Room_5Item_0", "Room_6Item_0", "Tutorial_Finished_Shed" };

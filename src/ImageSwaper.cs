@@ -5,7 +5,7 @@ public class ImageSwaper : MonoBehaviour
 {
     public Image mRenderer;
 
-    private float lastTriggerTime;
+    private float nextFrameTime;
 
     private int lastFrameIndex;
 
@@ -35,14 +35,13 @@ public class ImageSwaper : MonoBehaviour
             this.lastFrameIndex = 0;
         }
         this.mRenderer.sprite = this.frames[this.lastFrameIndex];
-        // Holds the next due time, not the last trigger, despite the name.
-        this.lastTriggerTime = Time.time + waitTime;
+        this.nextFrameTime = Time.time + waitTime;
         this.lastFrameIndex++;
     }
     
     private void FixedUpdate()
     {
-        if (this.isEnabled && this.lastTriggerTime < Time.time)
+        if (this.isEnabled && this.nextFrameTime < Time.time)
         {
             this.TriggerNewFrame();
         }

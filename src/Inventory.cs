@@ -52,7 +52,7 @@ public class Inventory : MonoBehaviour
         }
     }
 
-    public static bool PurchaseBell(float time)
+    public static bool CanAffordBell(float time)
     {
         // Only checks whether the player can afford it. No coins are deducted here.
         return CanUseCoins(GetBellPrice(time));

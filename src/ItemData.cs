@@ -1,21 +1,21 @@
 using UnityEngine;
 
 /// <summary>
-/// Room item unlock state is stored as a paired save flag keyed by RoomID and Room.
+/// Room item unlock state is stored as a paired save flag keyed by ItemID and RoomID.
 /// </summary>
 public class ItemData : BaseGameData
 {
+    public int ItemID;
     public int RoomID;
-    public int Room;
     public eItemTypes type;
 
     public override bool IsUnlocked()
     {
-        return HyperSave.GetPairedIntValue(HyperSaveNames.MixedKeys.RoomItem, RoomID, Room) != 0;
+        return HyperSave.GetPairedIntValue(HyperSaveNames.MixedKeys.RoomItem, ItemID, RoomID) != 0;
     }
 
     public override void Unlock()
     {
-        HyperSave.SetPairedIntValue(HyperSaveNames.MixedKeys.RoomItem, RoomID, Room, 1);
+        HyperSave.SetPairedIntValue(HyperSaveNames.MixedKeys.RoomItem, ItemID, RoomID, 1);
     }
 }

@@ -130,13 +130,13 @@ public class ItemLogPage : MonoBehaviour
     {
         // Offset from the grandparent's world position. Past 5.3 units to either side, the page
         // jumps 1000 local units beyond its linked page and shows the page next to the linked one.
-        Vector3 coo = transform.position - transform.parent.parent.position;
-        if (coo.x > 5.3f)
+        Vector3 offset = transform.position - transform.parent.parent.position;
+        if (offset.x > 5.3f)
         {
             transform.localPosition = new Vector3(LinkedPage.transform.localPosition.x - 1000, transform.localPosition.y, transform.localPosition.z);
             MoveToPage(-1);
         }
-        else if (coo.x < -5.3f)
+        else if (offset.x < -5.3f)
         {
             transform.localPosition = new Vector3(LinkedPage.transform.localPosition.x + 1000, transform.localPosition.y, transform.localPosition.z);
             MoveToPage(1);

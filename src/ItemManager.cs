@@ -40,14 +40,14 @@ public static class ItemManager
     }
 
     /// <summary>
-    /// ItemData keeps the item's id in the room in RoomID and the room in Room, so the saved key
+    /// ItemData keeps the item's id in the room in ItemID and the room in RoomID, so the saved key
     /// is "Room_" + item + "Item_" + room (as GameInitializer's checkpoint keys have it).
     /// </summary>
     static ItemData GetItemData(int item, int room)
     {
         ItemData data = new ItemData();
-        data.RoomID = item;
-        data.Room = room;
+        data.ItemID = item;
+        data.RoomID = room;
         return data;
     }
 

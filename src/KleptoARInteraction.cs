@@ -12,7 +12,7 @@ public class KleptoARInteraction : MonoBehaviour
     private float PinchStartDistance;
     private float PinchStartScale = float.MinValue;
     private Vector2 TapedPosition;
-    private float lastInteractionTime;
+    private float touchBlockedUntil;
 
     public float minScale = 0.1f;
     public float maxScale = 2f;
@@ -93,10 +93,10 @@ public class KleptoARInteraction : MonoBehaviour
             {
                 // Blocks single-touch placement for 1.7 s, so lifting one finger after a pinch
                 // does not move the cat.
-                lastInteractionTime = Time.time + 1.7f;
+                touchBlockedUntil = Time.time + 1.7f;
             }
         }
-        else if (Input.touchCount == 1 && lastInteractionTime < Time.time)
+        else if (Input.touchCount == 1 && touchBlockedUntil < Time.time)
         {
             Touch touch = Input.GetTouch(0);
             if (touch.phase == TouchPhase.Began)
@@ -111,7 +111,7 @@ public class KleptoARInteraction : MonoBehaviour
             }
             else if (touch.phase == TouchPhase.Ended)
             {
-                lastInteractionTime = Time.time+0.5f;
+                touchBlockedUntil = Time.time+0.5f;
             }
         }
     }
@@ -139,11 +139,11 @@ public class KleptoARInteraction : MonoBehaviour
     void TryCastTouch(Vector2 TouchPosition)
     {
         // ARKit hit tests take viewport coordinates from 0 to 1, not pixels.
-        var screenPosition = Camera.main.ScreenToViewportPoint(TouchPosition);
+        var viewportPosition = Camera.main.ScreenToViewportPoint(TouchPosition);
         ARPoint point = new ARPoint
         {
-            x = screenPosition.x,
-            y = screenPosition.y
+            x = viewportPosition.x,
+            y = viewportPosition.y
         };
 
         // prioritize reults types

@@ -132,8 +132,8 @@ public class KleptoARManager : MonoBehaviour
     {
         // Angle of the camera relative to the cat in the XZ plane. A camera straight along +X
         // gives 0°, so the yaw is -90°. A camera along +Z gives 90°, so the yaw is -180°.
-        float RotaionSpeed = Mathf.Atan2(ARCamera.transform.position.z - ARKitty.transform.position.z, ARCamera.transform.position.x - ARKitty.transform.position.x) * Mathf.Rad2Deg;
-        float RotationValue = 90 + RotaionSpeed;
+        float cameraAngle = Mathf.Atan2(ARCamera.transform.position.z - ARKitty.transform.position.z, ARCamera.transform.position.x - ARKitty.transform.position.x) * Mathf.Rad2Deg;
+        float RotationValue = 90 + cameraAngle;
         KittyNode.transform.eulerAngles = new Vector3(0, -RotationValue, 0);
         SoundManager.instance.PlaySound(eSoundClips.Bell);
     }

@@ -629,12 +629,12 @@ public static class LanguageWizard
 	/// <summary>
 	/// Set new language
 	/// </summary>
-	/// <param name="LanguageID">Language ID</param>
-	public static void SetLanguage(SystemLanguage LanguageID)
+	/// <param name="language">Language to use</param>
+	public static void SetLanguage(SystemLanguage language)
 	{
 		// Saved first, because GetResourcesFontPackPath below reads currentLanguage to choose the
 		// pack.
-		currentLanguage = LanguageID;
+		currentLanguage = language;
 		// Read through CurrentFont, which loads the font when no label has read it yet.
 		Debug.Log(CurrentFont.name);
 		// The name matches the asset loaded by MainFont and by the default case of

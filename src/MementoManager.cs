@@ -23,10 +23,10 @@ public static class MementoManager
     }
 
     /// <summary>
-    /// Despite the name, picks uniformly among pieces not yet unlocked; returns -1 when all are
+    /// Picks uniformly among pieces not yet unlocked; returns -1 when all are
     /// unlocked, so callers must check for it.
     /// </summary>
-    public static int GetRandomUnlockedMementoPiece(int CatId)
+    public static int GetRandomLockedMementoPiece(int CatId)
     {
         List<int> mementoList = new List<int>();
 

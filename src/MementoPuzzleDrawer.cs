@@ -31,7 +31,7 @@ public class MementoPuzzleDrawer : MonoBehaviour
             ((RectTransform)SpawnedMemento.transform).anchoredPosition = Vector3.one;
         }
 
-        Color Aux = CatManager.GetCat(CatId).mementoColor;
+        Color coverColor = CatManager.GetCat(CatId).mementoColor;
 
         for (int i = 0; i < Pieces.Count; i++)
         {
@@ -43,7 +43,7 @@ public class MementoPuzzleDrawer : MonoBehaviour
             {
                 Pieces[i].gameObject.SetActive(true);
                 // Covers take the cat's mementoColor.
-                Pieces[i].gameObject.GetComponent<Image>().color = Aux;
+                Pieces[i].gameObject.GetComponent<Image>().color = coverColor;
             }
         }
     }

@@ -106,21 +106,21 @@ public class MiniGame_CatcherPlayer : MonoBehaviour
 
     public IEnumerator MoveRoutine()
     {
-        float NumPos = 0;
+        float progress = 0;
 
-        while (NumPos < 1)
+        while (progress < 1)
         {
             transform.position = new Vector3(
                   Mathf.Lerp(Nodes[OldTarget].position.x, Nodes[CurrentTarget].position.x
-                      , SpeedCurve.Evaluate(NumPos)), transform.position.y, transform.position.z);
+                      , SpeedCurve.Evaluate(progress)), transform.position.y, transform.position.z);
 
             // speed is in curve units per second. With speed 4 the move takes about 0.25 s.
-            NumPos += speed * Time.deltaTime;
+            progress += speed * Time.deltaTime;
 
             yield return null;
         }
 
-        // Finishes exactly on the lane position, because NumPos usually overshoots 1 on the last
+        // Finishes exactly on the lane position, because progress usually overshoots 1 on the last
         // frame.
         transform.position = new Vector3(Nodes[CurrentTarget].position.x, transform.position.y, transform.position.z);
         MoveNum = null;

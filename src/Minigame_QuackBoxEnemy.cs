@@ -24,7 +24,7 @@ public class Minigame_QuackBoxEnemy : MonoBehaviour
     /// <summary>
     /// Time after which FixedUpdate returns any non-Idle state to Idle.
     /// </summary>
-    private float LastIdleBreak;
+    private float returnToIdleTime;
     IEnumerator VulnerableNum;
 
     void OnEnable()
@@ -47,7 +47,7 @@ public class Minigame_QuackBoxEnemy : MonoBehaviour
         {
             SetState(eEnemyState.Vulnerable_Left);
         }
-        LastIdleBreak = Time.time + Random.Range(0.5f, 2.0f);
+        returnToIdleTime = Time.time + Random.Range(0.5f, 2.0f);
         // Cleared so ReturnToIdle does not stop a routine that has already finished.
         VulnerableNum = null;
     }
@@ -61,7 +61,7 @@ public class Minigame_QuackBoxEnemy : MonoBehaviour
     public void Block()
     {
         SetState(eEnemyState.Block);
-        LastIdleBreak = Time.time + 1.0f;
+        returnToIdleTime = Time.time + 1.0f;
         SoundManager.instance.PlaySound(eSoundClips.TAP_SOFT_RR3_POST);
     }
 
@@ -91,13 +91,13 @@ public class Minigame_QuackBoxEnemy : MonoBehaviour
         if (CurrentState == eEnemyState.Vulnerable_Left && direction == eMiniGameDirection.Right)
         {
             SetState(eEnemyState.Damaged_Left);
-            LastIdleBreak = Time.time + 1.0f;
+            returnToIdleTime = Time.time + 1.0f;
             return true;
         }
         if (CurrentState == eEnemyState.Vulnerable_Right && direction == eMiniGameDirection.Left)
         {
             SetState(eEnemyState.Damaged_Right);
-            LastIdleBreak = Time.time + 1.0f;
+            returnToIdleTime = Time.time + 1.0f;
             return true;
         }
         Block();
@@ -107,7 +107,7 @@ public class Minigame_QuackBoxEnemy : MonoBehaviour
     void BecomeVulnerable()
     {
         Debug.Log("Duck becoming vulnerable");
-        LastIdleBreak = Time.time + Random.Range(1.0f, 3.0f);
+        returnToIdleTime = Time.time + Random.Range(1.0f, 3.0f);
         SetState(eEnemyState.Vulnerable_Left);
     }
 
@@ -115,6 +115,6 @@ public class Minigame_QuackBoxEnemy : MonoBehaviour
     {
         // Every non-Idle state, including Block and Damaged, falls back to Idle here, which
         // restarts the vulnerability countdown.
-        if (CurrentState != eEnemyState.Idle && LastIdleBreak < Time.time) ReturnToIdle();
+        if (CurrentState != eEnemyState.Idle && returnToIdleTime < Time.time) ReturnToIdle();
     }
 }

@@ -10,7 +10,7 @@ public class Minigame_QuackBoxPlayer : MonoBehaviour
     /// <summary>
     /// Time after which the active hand sprite is hidden, 0.15 seconds after the last strike.
     /// </summary>
-    float LastTrigger;
+    float hideHandsTime;
 
     /// <summary>
     /// The hand shows even on a blocked strike; returns true only when the duck takes the hit.
@@ -18,7 +18,7 @@ public class Minigame_QuackBoxPlayer : MonoBehaviour
     public bool TriggerRightHit()
     {
         RightHand.SetActive(true);
-        LastTrigger = Time.time + 0.15f;
+        hideHandsTime = Time.time + 0.15f;
         if (Enemy.TryToHit(Minigame_QuackBoxEnemy.eMiniGameDirection.Right))
         {
             SoundManager.instance.PlaySound(eSoundClips.TAP_POOP_RR1_POST);
@@ -30,7 +30,7 @@ public class Minigame_QuackBoxPlayer : MonoBehaviour
     public bool TriggerLeftHit()
     {
         LeftHand.SetActive(true);
-        LastTrigger = Time.time + 0.15f;
+        hideHandsTime = Time.time + 0.15f;
         if (Enemy.TryToHit(Minigame_QuackBoxEnemy.eMiniGameDirection.Left))
         {
             SoundManager.instance.PlaySound(eSoundClips.TAP_POOP_RR1_POST);
@@ -45,7 +45,7 @@ public class Minigame_QuackBoxPlayer : MonoBehaviour
         // visible until the later deadline.
         if (LeftHand.activeInHierarchy || RightHand.activeInHierarchy)
         {
-            if (LastTrigger < Time.time)
+            if (hideHandsTime < Time.time)
             {
                 LeftHand.SetActive(false);
                 RightHand.SetActive(false);

@@ -36,11 +36,11 @@ public class Minigame_SneikPlayer : MonoBehaviour
         for (int i = 0; i < cats.Length; i++)
         {
             cats[i].FillData(CatManager.GetCat(catID));
-            Animator[] tempA = cats[i].gameObject.GetComponentsInChildren<Animator>();
-            for (int j = 0; j < tempA.Length; j++)
+            Animator[] animators = cats[i].gameObject.GetComponentsInChildren<Animator>();
+            for (int j = 0; j < animators.Length; j++)
             {
-                catAnimators.Add(tempA[j]);
-                tempA[j].SetTrigger("Walk");
+                catAnimators.Add(animators[j]);
+                animators[j].SetTrigger("Walk");
             }
         }
     }

@@ -5,7 +5,7 @@ using Google2u;
 
 public static class NotificationMngr
 {
-    private static Game.rowIds[] randomShareMSG = new Game.rowIds[]
+    private static Game.rowIds[] randomNotificationMessages = new Game.rowIds[]
 {
         Game.rowIds.Notifications_1,
         Game.rowIds.Notifications_2,
@@ -48,6 +48,6 @@ public static class NotificationMngr
     public static string GetRandomNotificationMessage()
     {
         // Range with int bounds excludes the maximum, so every entry can be picked.
-        return LanguageWizard.GetGameText(randomShareMSG[UnityEngine.Random.Range(0, randomShareMSG.Length)]);
+        return LanguageWizard.GetGameText(randomNotificationMessages[UnityEngine.Random.Range(0, randomNotificationMessages.Length)]);
     }
 }

@@ -23,7 +23,7 @@ public class RoomPuzzle_05 : RoomPuzzle
     /// are tapped.
     /// </summary>
     int counter = 0;
-    int accerts = 0;
+    int correctTaps = 0;
     bool acceptInput = true;
 
     public override void Open(RoomPuzzleUI puzzleUI)
@@ -42,7 +42,7 @@ public class RoomPuzzle_05 : RoomPuzzle
         // A wrong tap does not stop input early; the full sequence is always entered first.
         if (password[counter] == code)
         {
-            accerts++;
+            correctTaps++;
         }
 
         // Button codes start at 1, so code n takes the colour of playButtons[n-1].
@@ -53,7 +53,7 @@ public class RoomPuzzle_05 : RoomPuzzle
         {
             acceptInput = false;
 
-            if (accerts == password.Length)
+            if (correctTaps == password.Length)
             {
                 //SUCCESS
                 SoundManager.instance.PlaySound(eSoundClips.P_PUZZLE_SOLVE);
@@ -74,7 +74,7 @@ public class RoomPuzzle_05 : RoomPuzzle
     void Restart()
     {
         counter = 0;
-        accerts = 0;
+        correctTaps = 0;
         acceptInput = true;
         ChangeFeedbackColor(initColor);
     }

@@ -209,7 +209,7 @@ public class RoomSelectorUI : MonoBehaviour
         RoomPriceLabel.gameObject.SetActive(false);
         GoLabel.gameObject.SetActive(true);
         CatNodesLabel.transform.parent.gameObject.SetActive(true);
-        CatNodesLabel.text = "" + CatManager.GetTotalCatsInRoomTwo(PageId);
+        CatNodesLabel.text = "" + CatManager.GetTotalCatsInRoom(PageId);
         ItemsCountLabel.transform.parent.gameObject.SetActive(true);
         DrawSecretGems(PageId);
         SoonLabel.gameObject.SetActive(false);

@@ -45,9 +45,9 @@ public class SceneCatBox : MonoBehaviour,IPointerClickHandler
             // The percentage is the price relative to the base price, minus 100. A price of 80 on
             // a base of 100 gives "-20%". The int cast truncates toward zero, so -20.5 shows as
             // -20.
-            int toolowerfatnumbergotyoumakefatError = (int)(100f * ((float)CatPurchaser.Price / (float)EconomyValues.GetPrice(Google2u.Economy.rowIds.CAT_PRICE)) - 100f);
+            int discountPercent = (int)(100f * ((float)CatPurchaser.Price / (float)EconomyValues.GetPrice(Google2u.Economy.rowIds.CAT_PRICE)) - 100f);
             discountTag.SetActive(true);
-            discountLabel.text = toolowerfatnumbergotyoumakefatError + "%";
+            discountLabel.text = discountPercent + "%";
         }
 
     }
@@ -73,9 +73,9 @@ public class SceneCatBox : MonoBehaviour,IPointerClickHandler
         }
         else
         {
-            int toolowerfatnumbergotyoumakefatError = (int)(100f * ((float)CatPurchaser.Price / (float)EconomyValues.GetPrice(Google2u.Economy.rowIds.CAT_PRICE)) - 100f);
+            int discountPercent = (int)(100f * ((float)CatPurchaser.Price / (float)EconomyValues.GetPrice(Google2u.Economy.rowIds.CAT_PRICE)) - 100f);
             discountTag.SetActive(true);
-            discountLabel.text = toolowerfatnumbergotyoumakefatError + "%";
+            discountLabel.text = discountPercent + "%";
 
         }
     }
@@ -93,9 +93,9 @@ public class SceneCatBox : MonoBehaviour,IPointerClickHandler
         }
         else
         {
-            int toolowerfatnumbergotyoumakefatError = (int)(100f * ((float)CatPurchaser.Price / (float)EconomyValues.GetPrice(Google2u.Economy.rowIds.CAT_PRICE))-100f);
+            int discountPercent = (int)(100f * ((float)CatPurchaser.Price / (float)EconomyValues.GetPrice(Google2u.Economy.rowIds.CAT_PRICE))-100f);
             discountTag.SetActive(true);
-            discountLabel.text = toolowerfatnumbergotyoumakefatError+"%";
+            discountLabel.text = discountPercent+"%";
 
         }
     }

@@ -29,7 +29,7 @@ public class SceneCoinController : MonoBehaviour {
 	/// <summary>
 	/// On each room load, every active coin is hidden and returned to the free stack.
 	/// </summary>
-	void ClearCoins(RoomObject roomID)
+	void ClearCoins(RoomObject room)
 	{
 		for (int i = 0; i < Coins.Count; i++) {
 			if (Coins [i].gameObject.activeInHierarchy) {

@@ -21,8 +21,8 @@ public class Shaker : MonoBehaviour {
     {
         // The offset is always from the original position, within radius 5, so repeated shakes
         // never drift.
-        var ether = OriginalPosition + (Vector3)Random.insideUnitCircle * 5;
+        var shakenPosition = OriginalPosition + (Vector3)Random.insideUnitCircle * 5;
 
-        rTransform.localPosition = ether;
+        rTransform.localPosition = shakenPosition;
     }
 }

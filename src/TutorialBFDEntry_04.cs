@@ -16,7 +16,7 @@ public class TutorialBFDEntry_04 : TutorialStep
 
     public void SubscribeToBFD()
     {
-        ItemNode.OnItemSpawned += Call;
+        ItemNode.OnItemSpawned += ItemSpawned;
     }
 
     public override void StartStep()
@@ -68,10 +68,10 @@ public class TutorialBFDEntry_04 : TutorialStep
         ChatUI.instance.DisableChat(eGameChats.main);
     }
 
-    void Call(ItemNode ID)
+    void ItemSpawned(ItemNode node)
     {
         ChatUI.instance.TriggerChat(eGameChats.main, rowIds.Tutorial_Shed_5, MoveToCat, () => ChatUI.instance.DisableChat(eGameChats.main));
-        ItemNode.OnItemSpawned -= Call;
+        ItemNode.OnItemSpawned -= ItemSpawned;
         CatInteractionUI.CatSelected += CallPortalHand;
     }
 
@@ -87,7 +87,7 @@ public class TutorialBFDEntry_04 : TutorialStep
         CanvasManager.instance.EnableWorldHand(SceneCatController.instance.ActiveCats[0].transform.position);
     }
 
-    public void CallPortalHand(int slot)
+    public void CallPortalHand(int catId)
     {
         CatInteractionUI.CatSelected -= CallPortalHand;
         CameraDrag.Locked = true;

@@ -137,19 +137,19 @@ public class TutorialStart_01 : TutorialStep
         base.EndStep();
     }
 
-    void CheckCatReturn(ItemNode slot)
+    void CheckCatReturn(ItemNode node)
     {
         // LocalID 6 finishes the shed stage, 5 starts the feeding step, and 2 opens the
         // interstitial chat.
-        if (slot.LocalID == 6)
+        if (node.LocalID == 6)
         {
             LastKeyPop();
         }
-        else if (slot.LocalID == 5)
+        else if (node.LocalID == 5)
         {
             FeedTutorialStep.StartStep();
         }
-        else if (slot.LocalID == 2)
+        else if (node.LocalID == 2)
         {
             AdFirstItemIntersitial();
         }

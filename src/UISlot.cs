@@ -31,7 +31,7 @@ public class UISlot : MonoBehaviour {
 
     private Sprite[] scrollingSprites;
 
-    private float nextCatUIUpdate;
+    private float timeSinceUIUpdate;
 
     private bool showCat, skinOn;
     public bool locked;
@@ -67,10 +67,10 @@ public class UISlot : MonoBehaviour {
     /// 13th step (0.26 s &gt; 0.25).
     /// </summary>
     void FixedUpdate() {
-        nextCatUIUpdate += Time.deltaTime;
-        if (nextCatUIUpdate > 0.25f) {
+        timeSinceUIUpdate += Time.deltaTime;
+        if (timeSinceUIUpdate > 0.25f) {
             UpdateSlotUI();
-            nextCatUIUpdate = 0f;
+            timeSinceUIUpdate = 0f;
         }
     }
 
