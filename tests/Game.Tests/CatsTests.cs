@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 5 (cats in the room, the new-cat box), 6 (travel) and 7 (mementos), and the travel rules.</summary>
+/// <summary>Cats in the room, the new-cat box, travel and mementos, and the travel rules.</summary>
 public class CatsTests
 {
     /// <summary>A returning player whose first cat lives in the room loaded at start.</summary>

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Start (job 1), pop-ups (job 21) and the radio (job 22).</summary>
+/// <summary>Start, pop-ups and the radio.</summary>
 public class CoreTests
 {
     static void ReturningPlayer(int daysAgo)

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-/// <summary>Boutique (job 8), currency and shop (job 9), special deals (job 10).</summary>
+/// <summary>Boutique, currency and shop, special deals.</summary>
 public class ShopTests
 {
     static void StartReturning(int gold, int gems, Action more = null)

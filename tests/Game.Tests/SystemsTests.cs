@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 15-20: settings, languages, notifications, screenshots and sharing, the share timer, AR mode.</summary>
+/// <summary>Settings, languages, notifications, screenshots and sharing, the share timer, AR mode.</summary>
 public class SystemsTests
 {
     /// <summary>Every T in the scene, inactive ones included.</summary>

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 using rowIds = Google2u.Game.rowIds;
 
-/// <summary>The three tutorial stages, shed, garden and lobby (job 2), and the rules they rest on.</summary>
+/// <summary>The three tutorial stages, shed, garden and lobby, and the rules they rest on.</summary>
 public class TutorialTests : IDisposable
 {
     readonly CultureInfo culture = CultureInfo.CurrentUICulture;
